@@ -1,0 +1,13 @@
+namespace School.Models
+{
+    /// <summary>
+    /// Named ClassModel like the one in School.Models.Edu, so a file importing both namespaces must
+    /// qualify the name.
+    /// </summary>
+    public class ClassModel : ErrorModel
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public int Status { get; set; }
+    }
+}

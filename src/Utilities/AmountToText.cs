@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace School.Utilities
+{
+    /// <summary>
+    /// Writes an amount in words using Lac and Crore grouping, so 150000 reads "One Lac Fifty
+    /// Thousand".
+    /// </summary>
+    public static class AmountToText
+    {
+        public static string Convert(string amount, string currencyText, string pointText)
+        {
+            return Translate(amount, currencyText, pointText);
+        }
+
+        public static string Convert(decimal amount, string currencyText, string pointText)
+        {
+            return Translate(amount.ToSafeString(), currencyText, pointText);
+        }
+
+        /// <summary>
+        /// Splits on the decimal point: the whole part goes to currency and the digits after the
+        /// point go to paise as an integer.
+        /// </summary>
+        private static string Translate(string amount, string currencyText, string pointText)
+        {
+            int currency;
+            int paise = 0;
+
+            string result = string.Empty;
+
+            if (amount.Contains('.'))
+            {
+                string[] parts = amount.Split('.');
+                currency = parts[0].ToInt32();
+                paise = parts[1].ToInt32();
+            }
+            else
+            {
+                currency = amount.ToInt32();
+            }
+
+            // When paise is present, only pointText ends the phrase and currencyText is not added.
+            if (paise > 0) result = ToText(currency) + " and " + ToText(paise) + " " + pointText;
+            else if (currency > 0) result = ToText(currency) + " " + currencyText;
+
+            // Zero is checked after the text is built, so any zero whole part returns this fixed
+            // text.
+            if (currency == 0) return "(Zero) " + currencyText;
+
+            if (currency < 0) result = "(Negative) " + result;
+
+            // Collapses the doubled spaces left by empty table entries and trailing spaces, as in
+            // "Twenty " plus "".
+            return Regex.Replace(result, @"\s+", " ");
+        }
+
+        /// <summary>
+        /// Works from the largest group down and recurses on the remainder, so 1234 gives "One
+        /// Thousand Two Hundred Thirty Four".
+        /// </summary>
+        private static string ToText(int currency)
+        {
+            string[] unitOne = 
+            {
+                "", "One", "Two", "Three", "Four", "Five", "Six ", "Seven", "Eight", "Nine",
+                "Ten", "Eleven", "Twelve ", "Thirteen", "Fourteen", "Fifteen", "Sixteen ", "Seventeen", "Eighteen ", "Nineteen "
+            };
+
+            string[] unitTwo =
+            {
+                "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty",
+                "Seventy", "Eighty", "Ninety"
+            };
+
+            string result = "";
+
+            // Zero matches no range and yields an empty string, which lets a remainder like 1000 %
+            // 1000 add nothing.
+            if (currency >= 1 && currency < 20) result += unitOne[currency];
+            if (currency >= 20 && currency <= 99) result += unitTwo[currency / 10] + " " + unitOne[currency % 10];
+            if (currency >= 100 && currency <= 999) result += ToText(currency / 100) + " Hundred " + ToText(currency % 100);
+            if (currency >= 1000 && currency <= 99999) result += ToText(currency / 1000) + " Thousand " + ToText(currency % 1000);
+            // A Lac is 100000, so 250000 gives "Two Lac Fifty Thousand".
+            if (currency >= 100000 && currency <= 9999999) result += ToText(currency / 100000) + " Lac " + ToText(currency % 100000);
+            // A Crore is 10000000; the quotient recurses, so large counts of Crore are written in
+            // words too.
+            if (currency >= 10000000) result += ToText(currency / 10000000) + " Crore " + ToText(currency % 10000000);
+
+            return result;
+        }
+    }
+}

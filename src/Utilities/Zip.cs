@@ -1,0 +1,27 @@
+using Ionic.Zip;
+
+namespace School.Utilities
+{
+    /// <summary>
+    /// Extracts every entry of a zip archive into one folder using DotNetZip.
+    /// </summary>
+    internal class Zip
+    {
+        public void Upzip(string zipFile, string targetDirectory, bool overwrite)
+        {
+            Ionic.Zip.ZipFile obj = default(Ionic.Zip.ZipFile);
+            using (obj = Ionic.Zip.ZipFile.Read(zipFile))
+            {
+                foreach (ZipEntry zfile in obj)
+                {
+                    // Without overwrite, the library's default action throws when an entry's file
+                    // already exists, so extraction stops partway.
+                    if (overwrite)
+                        zfile.Extract(targetDirectory,ExtractExistingFileAction.OverwriteSilently);
+                    else
+                        zfile.Extract(targetDirectory);
+                }
+            }
+        }
+    }
+}
