@@ -5,18 +5,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using School.Utilities;
-using School.Properties;
 using School.DbContext;
 using School.Models;
 using School.Models.App;
 using System.Drawing.Imaging;
 using School.Views.Edu;
 using School.ViewModels;
-using School.Reports.Edu.Transcript;
-using School.Configurations;
 using School.Views;
 using System.Linq;
-using School.Warehouse.Add_ons;
 
 namespace School.Add_ons {
     [FormInfo(DisplayName = "Add-ons: Admission (Next)", Assignable = true)]

@@ -7,6 +7,7 @@ namespace School.DbContext
     using System.Linq;
     using System.Data;
     using System.Data.SqlClient;
+    using School.Libs.Dapper;
 
     /// <summary>
     /// Posts a journal voucher: one header row plus one detail row per line, all or nothing.

@@ -10,6 +10,9 @@ using School.Utilities;
 using School.ViewModels;
 using School.ViewModels.Acc;
 using School.ViewModels.Edu;
+using AdmissionModel = School.Models.AdmissionModel;
+using AdmissionViewModel = School.ViewModels.AdmissionViewModel;
+using FeeModel = School.Models.Edu.FeeModel;
 
 namespace School.DbContext
 {

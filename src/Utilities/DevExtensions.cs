@@ -14,12 +14,12 @@ namespace School.Utilities
     public static class DevExtensions
     {
         /// <summary>
-        /// Rebinds a lookup from scratch: the style is applied with the header hidden, old columns
-        /// go and no value is selected.
+        /// Rebinds a lookup from scratch: the style is applied with the header hidden unless
+        /// showHeader, old columns go and no value is selected; fill fits the popup to its columns.
         /// </summary>
-        public static void Bind(this LookUpEdit lookUpEdit, object dataSource, string displayField, string valueField, bool displayFieldAsColumn)
+        public static void Bind(this LookUpEdit lookUpEdit, object dataSource, string displayField, string valueField, bool displayFieldAsColumn = true, bool fill = false, bool showHeader = false)
         {
-            DevExHelper.LookUpEditStyle(lookUpEdit, true);
+            DevExHelper.LookUpEditStyle(lookUpEdit, !showHeader);
 
             lookUpEdit.Properties.DisplayMember = displayField;
 
@@ -33,6 +33,8 @@ namespace School.Utilities
             lookUpEdit.Properties.Columns.Clear();
 
             if (displayFieldAsColumn) lookUpEdit.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo(displayField));
+
+            if (fill) lookUpEdit.AutoFitPopupColumn();
         }
 
         /// <summary>

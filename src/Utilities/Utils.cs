@@ -140,7 +140,7 @@ namespace School.Utilities
             }
             // This runs after the loop because SessionId is set by setting 7; without that row
             // SessionId keeps its earlier value.
-            var session = Session.Get(Settings.SessionId);
+            var session = DbContext.App.Session.Get(Settings.SessionId);
             Settings.SessionName = session.Name;
             Settings.SessionStartMonth = session.StartMonth;
             Settings.SessionEndMonth = session.EndMonth;

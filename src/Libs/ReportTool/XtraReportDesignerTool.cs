@@ -31,7 +31,7 @@ namespace School.Libs.ReportTool
         {
             _report = report;
             // Changes a process-wide designer setting, not just this instance.
-            Settings.Default.UserDesignerOptions.ConvertBindingsToExpressions = PromptBoolean.True;
+            DevExpress.XtraReports.Configuration.Settings.Default.UserDesignerOptions.ConvertBindingsToExpressions = PromptBoolean.True;
         }
 
         public void HandleCommand(ReportCommand command, object[] args)

@@ -74,7 +74,7 @@ namespace School.Views.App
 
         private void LoadSessions()
         {
-            List<ViewModels.App.SessionViewModel> Items = Session.Get();
+            List<ViewModels.App.SessionViewModel> Items = DbContext.App.Session.Get();
 
             // Text typing is turned off after binding, so a session can only be picked from the
             // list, never typed in.

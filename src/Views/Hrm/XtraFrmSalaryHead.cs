@@ -52,7 +52,7 @@ namespace School.Views.Hrm
         private void OnLoad(object sender, EventArgs e)
         {
            List<School.Models.SalaryTypeModel> salaryTypes = SalaryType.Get();
-            lupSalaryType.LookUpEditStyle(salaryTypes, "SalaryTypeName", "SalaryTypeId", 1, true, new[] { "SalaryTypeName" });
+            DevExHelper.LookUpEditStyle(lupSalaryType, salaryTypes, "SalaryTypeName", "SalaryTypeId", 1, true, new[] { "SalaryTypeName" });
             lupSalaryType.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             LoadSalaryHead();
 

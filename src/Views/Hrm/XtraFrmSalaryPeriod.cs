@@ -89,7 +89,7 @@ namespace School.Views.Hrm
                 salaryYear.Add(new { YearName = i.ToString(), YearValue = i });
             }
            
-            lupSalaryYear.LookUpEditStyle(salaryYear, "YearName", "YearValue", Settings.Today.Year, true, "YearName");
+            DevExHelper.LookUpEditStyle(lupSalaryYear, salaryYear, "YearName", "YearValue", Settings.Today.Year, true, "YearName");
             lupSalaryYear.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
 
             var salaryMonth = new List<object>();
@@ -103,7 +103,7 @@ namespace School.Views.Hrm
             // month runs it once and fills the day limits and period name; the year is already
             // set, so it can read it.
             lupSalaryMonth.EditValueChanged += OnMonthEditValueChanged;
-            lupSalaryMonth.LookUpEditStyle(salaryMonth, "MonthName", "MonthValue", Settings.Today.Month, true, "MonthName");
+            DevExHelper.LookUpEditStyle(lupSalaryMonth, salaryMonth, "MonthName", "MonthValue", Settings.Today.Month, true, "MonthName");
             lupSalaryMonth.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
             // The year handler is attached only after the year value is set, so loading does not
             // run it a second time.

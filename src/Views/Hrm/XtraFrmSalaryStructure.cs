@@ -18,7 +18,7 @@ namespace School.Views.Hrm
             InitializeComponent();
             lupDepartment.EditValueChanged += OnDepartmentEditValueChanged;
             pnlCenter.MakeCenterForm(this);
-            txtTotalGrossSalary.ReadOnly();
+            DevExHelper.ReadOnly(txtTotalGrossSalary);
             Load += OnLoad;
         }
 

@@ -1,0 +1,9 @@
+namespace School.Models
+{
+    /// <summary>
+    /// A customer.
+    /// </summary>
+    public class CustomerModel
+    {
+    }
+}

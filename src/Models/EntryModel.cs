@@ -1,0 +1,9 @@
+namespace School.Models
+{
+    /// <summary>
+    /// An entry of a ledger.
+    /// </summary>
+    public class EntryModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace School.Models
+{
+    /// <summary>
+    /// A supplier.
+    /// </summary>
+    public class SupplierModel
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using School.Models.Sec;
+
+namespace School.ViewModels.Sec
+{
+    public class UserViewModel : UserModel
+    {
+    }
+}
