@@ -49,7 +49,6 @@ namespace DevExpress.XtraBars
         public BarItemImageOptions ImageOptions { get; }
         public int Id { get; set; }
         public string Name { get; set; }
-        public string Hint { get; set; }
         public object Tag { get; set; }
         public BarManager Manager { get; set; }
         public bool AllowRightClickInMenu { get; set; } = true;
@@ -72,7 +71,7 @@ namespace DevExpress.XtraBars
         public BarSubItem() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        internal BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
     }
 
     /// <summary>Lists the skins under "Theme Skins" and "Bonus Skins"; choosing one sets the program's look and feel.</summary>
@@ -282,7 +281,6 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; } = new BarDockControls();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public Bar StatusBar { get; set; }
-        public Bar MainMenu { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowItemAnimatedHighlighting { get; set; } = true;
@@ -305,7 +303,6 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
-        public bool Visible => _menu != null && _menu.Visible;
 
         public void ShowPopup(Point screenPoint)
         {
@@ -321,7 +318,6 @@ namespace DevExpress.XtraBars
             foreach (var link in ItemLinks) link.Sync();
             _menu.Show(screenPoint);
         }
-        public void HidePopup() => _menu?.Close();
         public void BeginInit() { }
         public void EndInit() { }
     }

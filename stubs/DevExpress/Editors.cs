@@ -87,7 +87,6 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get => _mode; set { _mode = value; AutoSize = value != LabelAutoSizeMode.None; } }
-        public bool AllowHtmlString { get; set; }
 
         /// <summary>Draws the text even when the label is a little too short for it.</summary>
         protected override void OnPaint(PaintEventArgs e)
@@ -294,7 +293,6 @@ namespace DevExpress.XtraEditors
         private TextBox Box => Inner as TextBox;
         public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
         public int SelectionLength { get => Box?.SelectionLength ?? 0; set { if (Box != null) Box.SelectionLength = value; } }
-        public void SelectAll() => Box?.SelectAll();
         public void ScrollToCaret() => Box?.ScrollToCaret();
 
         private string DisplayFormat
@@ -367,12 +365,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)Repo;
     }
 
-    public class ButtonEdit : TextEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
-        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)Repo;
-    }
-
     /// <summary>A drop-down list of the rows of Properties.DataSource; EditValue is the chosen row's ValueMember.</summary>
     public class LookUpEdit : TextEdit
     {
@@ -418,8 +410,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)Repo;
         private ComboBox Combo => (ComboBox)Inner;
-        public int SelectedIndex { get => Combo.SelectedIndex; set => EditValue = value >= 0 ? Properties.Items[value] : null; }
-        public object SelectedItem { get => Combo.SelectedItem; set => EditValue = value; }
 
         protected override void ApplyProperties()
         {
@@ -482,7 +472,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)Repo;
         private NumericUpDown Spin => (NumericUpDown)Inner;
-        public decimal Value { get => Convert.ToDecimal(EditValue ?? 0m); set => EditValue = value; }
 
         protected override void ApplyProperties()
         {
@@ -584,8 +573,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)Repo;
         private ProgressBar Bar => (ProgressBar)Inner;
         public int Position { get => Bar.Value; set => EditValue = value; }
-        public void PerformStep() => Position += Properties.Step;
-        public void Increment(int value) => Position += value;
 
         protected override void ApplyProperties()
         {
@@ -608,7 +595,6 @@ namespace DevExpress.XtraEditors
         public bool Multiselect { get; set; }
         public bool SupportMultiDottedExtensions { get; set; }
         public string FileName { get; set; }
-        public string[] FileNames { get; private set; } = new string[0];
 
         public DialogResult ShowDialog(IWin32Window owner = null)
         {
@@ -616,7 +602,6 @@ namespace DevExpress.XtraEditors
             {
                 DialogResult result = dialog.ShowDialog(owner);
                 FileName = dialog.FileName;
-                FileNames = dialog.FileNames;
                 return result;
             }
         }

@@ -48,6 +48,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(Grid);
         }
 
+        protected override Size DefaultSize => new Size(400, 200);
         public object DataSource { get => _dataSource; set { _dataSource = value; _mainView?.Bind(); } }
         public BaseView MainView { get => _mainView; set { _mainView = value; if (value != null) value.GridControl = this; } }
         public ViewCollection ViewCollection { get; } = new ViewCollection();
@@ -104,12 +105,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridHitInfo
     {
-        public Point HitPoint { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
         public bool InRow { get; internal set; }
         public bool InRowCell { get; internal set; }
-        public bool InColumn { get; internal set; }
     }
 }
 
@@ -223,7 +222,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             set
             {
                 var column = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
-                if (column != null && value >= 0 && value < RowCount) Grid.CurrentCell = Grid[column.Index, value];
+                if (column == null || value < 0 || value >= RowCount) return;
+                // Mono's grid moves the current cell, then fails scrolling it into view when no row fits on screen.
+                try { Grid.CurrentCell = Grid[column.Index, value]; } catch (ArgumentOutOfRangeException) { }
             }
         }
 
@@ -238,8 +239,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public void SelectRow(int rowHandle) => Mark(rowHandle, true);
         public void UnselectRow(int rowHandle) => Mark(rowHandle, false);
-        public void SelectAll() { for (int i = 0; i < RowCount; i++) Mark(i, true); }
-        public void ClearSelection() { for (int i = 0; i < RowCount; i++) Mark(i, false); }
         private void Mark(int rowHandle, bool selected)
         {
             if (rowHandle < 0 || rowHandle >= RowCount) return;
@@ -254,9 +253,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool cell = hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex >= 0;
             return new GridHitInfo
             {
-                HitPoint = point, Column = ColumnAt(hit.ColumnIndex), InRowCell = cell,
+                Column = ColumnAt(hit.ColumnIndex), InRowCell = cell,
                 InRow = hit.RowIndex >= 0 && (cell || hit.Type == DataGridViewHitTestType.RowHeader),
-                InColumn = hit.Type == DataGridViewHitTestType.ColumnHeader,
                 RowHandle = hit.RowIndex >= 0 ? hit.RowIndex : GridControl.InvalidRowHandle
             };
         }
@@ -409,7 +407,6 @@ namespace DevExpress.XtraGrid.Columns
         private readonly GridView _view;
         internal GridColumnCollection(GridView view) { _view = view; }
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         protected override void InsertItem(int index, GridColumn column) { base.InsertItem(index, column); column.View = _view; }
     }

@@ -99,7 +99,6 @@ namespace DevExpress.XtraBars.Navigation
         public event ElementClickEventHandler ElementClick;
 
         public void CollapseAll() { foreach (var e in Elements) e.Expanded = false; }
-        public void ExpandAll() { foreach (var e in Elements) e.Expanded = true; }
 
         internal void Rebuild()
         {

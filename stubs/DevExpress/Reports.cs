@@ -30,7 +30,6 @@ namespace DevExpress.XtraReports.Parameters
         public Type Type { get; set; } = typeof(string);
         public object Value { get; set; }
         public bool Visible { get; set; } = true;
-        public string Description { get; set; }
     }
 
     public class ParameterCollection : Collection<Parameter>
@@ -72,7 +71,7 @@ namespace DevExpress.XtraReports.UI
         {
             var root = new XElement("XtraReportLayout", new XAttribute("Name", Name ?? ""), new XAttribute("DataMember", DataMember ?? ""),
                 Parameters.Select(p => new XElement("Parameter", new XAttribute("Name", p.Name ?? ""), new XAttribute("Type", p.Type?.FullName ?? ""),
-                    new XAttribute("Visible", p.Visible), new XAttribute("Description", p.Description ?? ""),
+                    new XAttribute("Visible", p.Visible),
                     p.Value == null ? null : new XAttribute("Value", Convert.ToString(p.Value, CultureInfo.InvariantCulture)))));
             root.Save(stream);
         }
@@ -90,7 +89,7 @@ namespace DevExpress.XtraReports.UI
                 string value = (string)e.Attribute("Value");
                 Parameters.Add(new Parameter
                 {
-                    Name = (string)e.Attribute("Name"), Type = type, Visible = (bool)e.Attribute("Visible"), Description = (string)e.Attribute("Description"),
+                    Name = (string)e.Attribute("Name"), Type = type, Visible = (bool)e.Attribute("Visible"),
                     Value = value == null || !typeof(IConvertible).IsAssignableFrom(type) ? null : Convert.ChangeType(value, type, CultureInfo.InvariantCulture)
                 });
             }
@@ -175,7 +174,7 @@ namespace DevExpress.XtraReports.UI
 
 namespace DevExpress.XtraReports.UserDesigner
 {
-    public enum ReportCommand { None, Exit, NewReport, NewReportWizard, OpenFile, SaveFile, SaveFileAs, SaveAll, Close, ShowPreviewTab, ShowDesignerTab, AddNewDataSource }
+    public enum ReportCommand { Exit, NewReport, NewReportWizard, OpenFile, SaveFile, SaveFileAs, SaveAll, ShowPreviewTab, AddNewDataSource }
     public enum CommandVisibility { None, Verb, ContextMenu, All }
     public enum ReportState { None, Opening, Opened, Changed, Saved, Closing }
 
@@ -197,7 +196,6 @@ namespace DevExpress.XtraReports.UserDesigner
         public XtraReport Report { get; private set; }
         public ReportState ReportState { get; set; }
         public void AddCommandHandler(ICommandHandler handler) => _handlers.Add(handler);
-        public void RemoveCommandHandler(ICommandHandler handler) => _handlers.Remove(handler);
 
         /// <summary>Offers the command to the handlers, latest first, until one handles it; false when none did.</summary>
         public bool ExecCommand(ReportCommand command, object[] args = null)

@@ -49,19 +49,11 @@ namespace DevExpress.XtraEditors.Controls
             EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered,
             AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         {
-            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
-            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
+            Kind = kind; Caption = caption; ImageOptions = imageOptions ?? ImageOptions;
         }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
-        public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
-        public KeyShortcut Shortcut { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -76,8 +68,6 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public int Width { get; set; }
     }
 
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>

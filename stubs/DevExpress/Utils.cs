@@ -12,8 +12,6 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
     public enum GroupStyle { Default, Title, Light, Card }
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum ImageLayoutMode { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Stretch, ZoomInside, ZoomOutside, StretchHorizontal, StretchVertical, Squeeze }
@@ -23,9 +21,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -34,8 +30,6 @@ namespace DevExpress.Utils
         private HorzAlignment _h;
         internal TextOptions(AppearanceObject owner) { _owner = owner; }
         public HorzAlignment HAlignment { get => _h; set { _h = value; _owner.OnChanged(); } }
-        public VertAlignment VAlignment { get; set; }
-        public WordWrap WordWrap { get; set; }
     }
 
     /// <summary>Colours and font of a control part; controls apply what is set when it changes.</summary>
@@ -50,8 +44,6 @@ namespace DevExpress.Utils
         internal Font FontOrNull => _font;
         public Color ForeColor { get => _fore; set { _fore = value; OnChanged(); } }
         public Color BackColor { get => _back; set { _back = value; OnChanged(); } }
-        public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
         public LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; }
