@@ -124,3 +124,20 @@ INSERT INTO School.`School.MenuItem` (MenuId, MenuName, FormName, Parameter, Nam
 INSERT INTO Sec.`Role` (RoleId, Name) VALUES (2, 'Accountant');
 INSERT INTO Sec.`User` (Name, Username, `Password`, RoleId) VALUES ('Accounts Clerk', 'clerk', 'clerk', 2);
 INSERT INTO School.`School.UserRolePrivilege` (RoleId, MenuGroupId, MenuId) VALUES (2, 3, 7), (2, 2, 3), (2, 2, 4);
+
+-- Adds a menu item (MenuId not found) or updates it; returns the item's MenuId.
+DELIMITER //
+CREATE PROCEDURE School.school_usp_Menu_Save(IN MenuId INT, IN MenuName VARCHAR(100), IN FormName VARCHAR(100),
+    IN Parameter VARCHAR(100), IN Namespace VARCHAR(200), IN MenuGroupId INT, IN MenuPosition INT)
+BEGIN
+    IF EXISTS (SELECT 1 FROM School.`School.MenuItem` m WHERE m.MenuId = MenuId) THEN
+        UPDATE School.`School.MenuItem` m SET m.MenuName = MenuName, m.FormName = FormName, m.Parameter = Parameter,
+            m.Namespace = Namespace, m.MenuGroupId = MenuGroupId, m.MenuPosition = MenuPosition WHERE m.MenuId = MenuId;
+        SELECT MenuId;
+    ELSE
+        INSERT INTO School.`School.MenuItem` (MenuName, FormName, Parameter, Namespace, MenuGroupId, MenuPosition)
+            VALUES (MenuName, FormName, Parameter, Namespace, MenuGroupId, MenuPosition);
+        SELECT CAST(LAST_INSERT_ID() AS INT);
+    END IF;
+END//
+DELIMITER ;

@@ -301,6 +301,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool sortable = OptionsCustomization.AllowSort && source is IBindingList;
             foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
                 g.Columns.Add(column.CreateColumn(fields.Find(column.FieldName ?? "", false), sortable));
+            // Mono keeps the list's old position when a shorter list is bound again.
+            if (source != null && g.BindingContext?[source] is CurrencyManager cm) cm.Refresh();
             g.DataSource = source;
             FocusedRowHandle = 0;
         }
