@@ -26,9 +26,9 @@ namespace System.Data.SqlClient
 
             var s = Regex.Replace(sql, "'(?:[^']|'')*'", m => Lit(m.Value));
             s = Regex.Replace(s, @"\bdbo\.", string.Empty, I);
-            // DECLARE @Seed ... DBCC CHECKIDENT('table', 'RESEED', @Seed) with @Seed = MAX(Id): InnoDB raises 1 to MAX(Id) + 1.
-            var reseed = Regex.Match(s, @"\bDBCC\s+CHECKIDENT\s*\(\s*(" + Open + @"\d+" + Close + ")", I);
-            if (reseed.Success) return "ALTER TABLE " + Text(reseed.Groups[1].Value) + " AUTO_INCREMENT = 1";
+            // DECLARE @Seed ... DBCC CHECKIDENT('table', 'RESEED', @Seed) only spares ids: MariaDB's ALTER TABLE ... AUTO_INCREMENT
+            // would commit the caller's open transaction, so it becomes a statement that does nothing.
+            if (Regex.IsMatch(s, @"\bDBCC\s+CHECKIDENT\s*\(", I)) return "DO 0";
 
             s = Concatenation(s);
             s = Regex.Replace(s, @"\bIIF\s*\(", "IF(", I);

@@ -76,6 +76,15 @@ namespace School.Views.Hrm
 
             if (info.InRow || info.InRowCell)
             {
+                if (!(grdViewSalaryPeriod.GetFocusedRow() is SalaryPeriodModel model))
+                    return;
+                lupSalaryYear.EditValue = model.PeriodYear.ToInt32();
+                lupSalaryMonth.EditValue = DateTime.ParseExact(model.PeriodMonth, "MMMM", null).Month;
+                spnFrom.EditValue = model.From;
+                spnTo.EditValue = model.To;
+                txtPeriodName.Text = model.PeriodName;
+                txtPeriodName.Tag = model.PeriodId;
+                btnSave.Text = "Update";
             }
         }
 
