@@ -178,6 +178,7 @@ namespace DevExpress.XtraEditors
     {
         private object _value;
         private bool _sync;
+        private int _shown;
         protected readonly Control Inner;
         internal readonly RepositoryItem Repo;
 
@@ -232,10 +233,12 @@ namespace DevExpress.XtraEditors
         {
             if (Equals(_value, value)) return;
             var e = new ChangingEventArgs(_value, value);
+            int shown = _shown;
             OnEditValueChanging(e);
             if (e.Cancel) { Sync(() => ShowValue(_value)); return; }
             _value = e.NewValue;
-            if (!fromUser || !Equals(e.NewValue, value)) Sync(() => ShowValue(_value));
+            // A handler that changed the settings showed the old value again: the new one is shown.
+            if (!fromUser || !Equals(e.NewValue, value) || shown != _shown) Sync(() => ShowValue(_value));
             OnEditValueChanged(EventArgs.Empty);
         }
 
@@ -251,6 +254,7 @@ namespace DevExpress.XtraEditors
         protected virtual void ApplyProperties()
         {
             Repo.Appearance.ApplyTo(this);
+            _shown++;
             ShowValue(_value);
         }
         protected virtual void OnEditValueChanging(ChangingEventArgs e)

@@ -85,7 +85,9 @@ namespace School.Tests
                 Get<LookUpEdit>(form, "lupSalaryYear").EditValue = 2028;
                 Get<LookUpEdit>(form, "lupSalaryMonth").EditValue = 2;
                 Assert.Equal(("February-2028", 29), (name.Text, to.EditValue.ToInt32()));
-                to.EditValue = 20;
+                var typed = Ui.All(to).OfType<NumericUpDown>().Single();
+                typed.Value = 20;
+                Assert.Equal((20m, 20), (typed.Value, to.EditValue.ToInt32()));
                 from.EditValue = 21;
                 Assert.Equal(1, from.EditValue.ToInt32());
                 from.EditValue = 5;
