@@ -37,12 +37,14 @@ namespace School.Tests
         [Fact]
         public void SalaryHeadListsAddsAndUpdatesHeads()
         {
+            Behind.SignIn();
+            Connection.ExecuteSql("DELETE FROM [School.SalaryHead] WHERE SalaryHeadName LIKE 'Overtime%'");
             var form = Open<XtraFrmSalaryHead>();
             var heads = Behind.Query<SalaryHeadViewModel>("SELECT h.SalaryHeadName, t.SalaryTypeName FROM [School.SalaryHead] h INNER JOIN [School.SalaryType] t ON t.SalaryTypeId = h.SalaryTypeId");
             Assert.Equal(heads.Select(h => h.SalaryHeadName + "|" + h.SalaryTypeName), Shown(form, "grdCtrlSalaryHead"));
             Assert.Equal(new[] { "Addition", "Deduction" }, Items(Get<LookUpEdit>(form, "lupSalaryType")));
 
-            var name = "Overtime " + DateTime.Now.Ticks;
+            var name = "Overtime";
             var dialogs = Ui.Answer(() =>
             {
                 Click(form, "btnSave");
