@@ -249,7 +249,7 @@ namespace School.Views.App
 			txtEditor.Text = string.Empty;
 			btnSave.Text = "Save";
 			var list = Template.Get(templateTypeId);
-			DevExtensions.Bind(lupTemplate, list, "Name", "Id", true);
+			DevExtensions.Bind(lupTemplate, list, "Name", "TemplateId", true);
 			lupTemplate.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
 			if (list.Any())
 				lupTemplate.EditValue = list.First().TemplateId;
