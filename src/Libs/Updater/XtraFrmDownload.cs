@@ -47,9 +47,9 @@ namespace School.Libs.Updater
 
         private void InitializeComponent()
         {
-            lblFile = new LabelControl { Location = new Point(20, 16), AutoSize = true };
-            progressBar = new ProgressBarControl { Location = new Point(20, 40), Size = new Size(320, 20) };
-            btnCancel = new SimpleButton { Text = "Cancel", Location = new Point(260, 72), Size = new Size(80, 28) };
+            lblFile = new LabelControl { Name = "lblFile", Location = new Point(20, 16), AutoSize = true };
+            progressBar = new ProgressBarControl { Name = "progressBar", Location = new Point(20, 40), Size = new Size(320, 20) };
+            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel", Location = new Point(260, 72), Size = new Size(80, 28) };
             btnCancel.Click += btnCancel_Click;
             Controls.AddRange(new Control[] { lblFile, progressBar, btnCancel });
             ClientSize = new Size(360, 112);
