@@ -365,6 +365,8 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner() => new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)Repo;
+        // Mono's multiline TextBox falls back to the height it was first docked at once shown: it follows the editor's size.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Inner.Size = ClientSize; }
     }
 
     public class ButtonEdit : TextEdit
