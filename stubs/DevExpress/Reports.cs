@@ -102,23 +102,42 @@ namespace DevExpress.XtraReports.UI
             if (!string.IsNullOrEmpty(Name)) lines.Add(Name);
             lines.AddRange(Parameters.Select(p => p.Name + ": " + p.Value));
             object source = DataSource is DataSet set ? (set.Tables.Contains(DataMember) ? set.Tables[DataMember] : set.Tables.Cast<DataTable>().FirstOrDefault()) : DataSource;
-            IList rows = source is IListSource list ? list.GetList() : source as IList ?? (source == null ? new object[0] : new[] { source });
-            foreach (object row in rows)
-                lines.Add(string.Join("  ", TypeDescriptor.GetProperties(row).Cast<PropertyDescriptor>().Select(p => p.Name + ": " + p.GetValue(row))));
+            IList rows = source is IListSource list ? list.GetList() : source as IList;
+            if (rows != null) lines.AddRange(rows.Cast<object>().Select(Row));
+            else if (source != null)
+                foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(source))
+                {
+                    // A single object: one line per field, a list field as one indented line per item.
+                    object value = p.GetValue(source);
+                    lines.Add(p.Name + ": " + (value is IList ? "" : value));
+                    if (value is IList items) lines.AddRange(items.Cast<object>().Select(i => "    " + Row(i)));
+                }
             return lines;
         }
 
+        private static string Row(object row) => string.Join("  ", TypeDescriptor.GetProperties(row).Cast<PropertyDescriptor>().Select(p => p.Name + ": " + p.GetValue(row)));
+
+        /// <summary>Where Print puts the pages, as a PDF file, when the printer is not installed (no printer is, here).</summary>
+        public static string PrintFolder { get; set; } = Path.Combine(Path.GetTempPath(), "print");
+
         public void Print() => Print(null);
 
-        /// <summary>Prints the report's lines on the named printer (the default one when none is named).</summary>
+        /// <summary>Prints the report's lines on the named printer (the default one when none is named), else to PrintFolder.</summary>
         public void Print(string printerName)
         {
+            var settings = new PrinterSettings();
+            if (!string.IsNullOrEmpty(printerName)) settings.PrinterName = printerName;
+            if (!settings.IsValid)
+            {
+                Directory.CreateDirectory(PrintFolder);
+                ExportToPdf(Path.Combine(PrintFolder, (string.IsNullOrEmpty(Name) ? GetType().Name : Name) + "-" + DateTime.Now.Ticks + ".pdf"));
+                return;
+            }
             List<string> lines = Lines();
             int next = 0;
             using (var font = new Font("Arial", 10))
-            using (var document = new PrintDocument { PrintController = new StandardPrintController() })
+            using (var document = new PrintDocument { PrintController = new StandardPrintController(), PrinterSettings = settings })
             {
-                if (!string.IsNullOrEmpty(printerName)) document.PrinterSettings.PrinterName = printerName;
                 document.PrintPage += (s, e) =>
                 {
                     float y = e.MarginBounds.Top;
@@ -170,6 +189,21 @@ namespace DevExpress.XtraReports.UI
         public void Print() => _report.Print();
         public void Print(string printerName) => _report.Print(printerName);
         public void Dispose() { }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Preview
+{
+    /// <summary>Shows the document of the report set as DocumentSource: its lines.</summary>
+    public class DocumentViewer : TextBox
+    {
+        private object _source;
+        public DocumentViewer() { Multiline = true; ReadOnly = true; ScrollBars = ScrollBars.Both; WordWrap = false; }
+        public object DocumentSource
+        {
+            get => _source;
+            set { _source = value; Lines = (value as XtraReport)?.Lines().ToArray() ?? new string[0]; }
+        }
     }
 }
 

@@ -1,0 +1,123 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraPrinting.Preview;
+using DevExpress.XtraReports.UI;
+using School.Libs.ReportTool;
+using School.Libs.Tools;
+using School.Reports.Edu;
+using Xunit;
+
+namespace School.Tests
+{
+    public class ReportTests : IDisposable
+    {
+        // No printer is installed here: the stand-in prints to PDF files in this folder.
+        readonly string printed = XtraReport.PrintFolder = Path.Combine(Path.GetTempPath(), "print-" + Guid.NewGuid());
+
+        public void Dispose() { Ui.CloseAll(); if (Directory.Exists(printed)) Directory.Delete(printed, true); }
+
+        static MemoryStream ReceiptLayout()
+        {
+            var stream = new MemoryStream();
+            new CollectionReceipt().SaveLayout(stream);
+            return stream;
+        }
+
+        static ToolStripItem[] Commands(Form designer) =>
+            Ui.All(designer).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Where(i => i.Visible).ToArray();
+
+        static Action<Form> Click(string command) => f => Commands(f).Single(i => i.Text == command).PerformClick();
+
+        static Action<Form> Do(Action<Form> a) => a;
+
+        static string Shown(Form viewer) => Ui.Find<DocumentViewer>(viewer, "documentViewer").Text;
+
+        [Fact]
+        public void ReportShowsPrintsAndExportsALoadedLayoutWithItsParameters()
+        {
+            var report = new XtraReportToolStream(true).Report;
+            report.Load(ReceiptLayout());
+            report.SetParameter("InstituteName", "Green Valley High School");
+            report.DataSource = new DataSet();
+            report.DataSource.Tables.Add("Fees").Columns.Add("Fee");
+            report.DataSource.Tables[0].Rows.Add("Tuition");
+            string shown = null;
+            var dialogs = Ui.Answer(report.ShowDialog, Do(f => { shown = Shown(f); f.Close(); }));
+            Assert.IsType<XtraReportViewer>(dialogs.Single().Form);
+            Assert.Contains("InstituteName: Green Valley High School", shown);
+            Assert.Contains("Fee: Tuition", shown);
+
+            Assert.Empty(Ui.Answer(report.Print));
+            var path = Path.Combine(printed, "receipt.pdf");
+            Assert.Empty(Ui.Answer(() => report.Export(path)));
+            foreach (var file in Directory.GetFiles(printed))
+                Assert.Contains("(InstituteName: Green Valley High School)", File.ReadAllText(file));
+            Assert.Equal(2, Directory.GetFiles(printed).Length);
+
+            // A parameter the layout does not define fails; the debug handler shows it, without one it is dropped.
+            report.SetParameter("Principal", "Mr. Karim");
+            var error = Ui.Answer(report.Print, DialogResult.OK).Single();
+            Assert.Equal("Report", error.Title);
+            Assert.Contains("Object reference", error.Text);
+            var silent = new XtraReportToolStream().Report;
+            silent.Load(ReceiptLayout());
+            silent.SetParameter("Principal", "Mr. Karim");
+            Assert.Empty(Ui.Answer(silent.Print));
+        }
+
+        [Fact]
+        public void DesignSavesANamedLayoutThatTheReportReadsBack()
+        {
+            var tool = new XtraReportToolStream(true);
+            tool.Design.AddParameter("SchoolName");
+            tool.Design.AddParameter("Fee", ParameterType.Decimal);
+            var fees = new DataTable("Fees");
+            fees.Columns.Add("Name");
+            fees.Rows.Add("Tuition");
+            tool.Design.DataSource = fees;
+            ReportInfo saved = null;
+            tool.Design.DesignCompleted += (s, e) => saved = e.ReportInfo;
+            string[] commands = null;
+            Action<Form> name(string text) => f => { Ui.All(f).OfType<TextBox>().Single().Text = text; f.DialogResult = DialogResult.OK; };
+            var dialogs = Ui.Answer(tool.Design.ShowDialog,
+                Do(f => { commands = Commands(f).Select(i => i.Text).ToArray(); Click("SaveFile")(f); }), name("  "),
+                Do(f => { Assert.Null(saved); Click("SaveFile")(f); }), name("Fee List"), DialogResult.Cancel);
+            Assert.Equal(new[] { "SaveFile", "SaveAll" }, commands);
+            Assert.Equal("Enter Report Name", dialogs[1].Text);
+            Assert.Equal("Fee List", saved.ReportName);
+
+            // The report reads the saved layout back; its viewer's Design saves it again, without asking a name.
+            ReportInfo again = null;
+            tool.Report.ReportEventCompleted += (s, e) => again = e.ReportInfo;
+            tool.Report.Load(saved.ReportStream);
+            tool.Report.SetParameter("SchoolName", "Green Valley High School");
+            tool.Report.SetParameter("Fee", 1500m);
+            string shown = null;
+            Ui.Answer(tool.Report.ShowDialog, Do(f => { shown = Shown(f); Ui.Find<Button>(f, "btnDesign").PerformClick(); }),
+                Do(f => { Click("SaveFile")(f); f.Close(); }), DialogResult.Cancel);
+            Assert.Contains("SchoolName: Green Valley High School", shown);
+            Assert.Contains("Fee: 1500", shown);
+            Assert.Equal("", again.ReportName);
+            var report = new XtraReport();
+            report.LoadLayout(again.ReportStream);
+            Assert.Equal(new[] { "SchoolName", "Fee" }, report.Parameters.Select(p => p.Name));
+        }
+
+        [Fact]
+        public void SettingDesignerSavesAsTheStoredLayout()
+        {
+            var designer = new SettingDesignerTool(ReceiptLayout(), null);
+            ReportInfo saved = null;
+            designer.ReportEventCompleted += (s, e) => saved = e.ReportInfo;
+            string[] commands = null;
+            Ui.Answer(designer.ShowDesigner, Do(f => { commands = Commands(f).Select(i => i.Text).ToArray(); Click("SaveFileAs")(f); f.Close(); }));
+            Assert.Equal(new[] { "SaveFileAs" }, commands);
+            var report = new XtraReport();
+            report.LoadLayout(saved.ReportStream);
+            Assert.Equal(new[] { "InstituteName", "InstituteAddress", "InstitutePhone" }, report.Parameters.Select(p => p.Name));
+        }
+    }
+}
