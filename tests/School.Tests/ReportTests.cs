@@ -8,6 +8,7 @@ using DevExpress.XtraReports.UI;
 using School.Libs.ReportTool;
 using School.Libs.Tools;
 using School.Reports.Edu;
+using School.Utilities;
 using Xunit;
 
 namespace School.Tests
@@ -118,6 +119,24 @@ namespace School.Tests
             var report = new XtraReport();
             report.LoadLayout(saved.ReportStream);
             Assert.Equal(new[] { "InstituteName", "InstituteAddress", "InstitutePhone" }, report.Parameters.Select(p => p.Name));
+        }
+
+        [Fact]
+        public void ReceiptPrintsWithTheInstituteAndAmountInWordsOrSaysThePrinterIsNotConnected()
+        {
+            Behind.SignIn();
+            Utils.LoadAppSettings();
+            Assert.Empty(Ui.Answer(() => Utils.PrintReceipt(1)));
+            var receipt = File.ReadAllText(Directory.GetFiles(printed).Single());
+            foreach (var line in new[] { "InstituteName: Green Valley High School", "InstituteAddress: 12 Lake Road, Dhanmondi, Dhaka 1209",
+                "InstitutePhone: +880 2 5555 0100", "Name: Rahim Uddin", "ClassName: Six", "Roll: 5", "InWord: Two Thousand Taka", "ReceivedBy: Administrator" })
+                Assert.Contains("(" + line + ")", receipt);
+            Assert.Contains("CollectionLineName: Tuition Fee  Amount: 1500", receipt);
+            Assert.Contains("CollectionLineName: Exam Fee  Amount: 500", receipt);
+
+            Settings.ReceiptPrinter = "Counter Printer";
+            Assert.Equal("Counter Printer printer not connected", Ui.Answer(() => Utils.PrintReceipt(1), DialogResult.OK).Single().Text);
+            Assert.Single(Directory.GetFiles(printed));
         }
     }
 }

@@ -53,12 +53,12 @@ namespace School.Libs.ReportTool
 
         private void InitializeComponent()
         {
-            documentViewer = new DocumentViewer { Dock = DockStyle.Fill, Name = "documentViewer" };
+            documentViewer = new DocumentViewer { Dock = DockStyle.Fill, Name = "documentViewer", TabIndex = 1 };
             btnPrint = new SimpleButton { Text = "Print", Name = "btnPrint", Location = new Point(8, 6), Size = new Size(80, 26) };
             btnDesign = new SimpleButton { Text = "Design", Name = "btnDesign", Location = new Point(94, 6), Size = new Size(80, 26) };
             btnPrint.Click += btnPrint_Click;
             btnDesign.Click += btnDesign_Click;
-            pnlCommands = new PanelControl { Dock = DockStyle.Top, Height = 38 };
+            pnlCommands = new PanelControl { Dock = DockStyle.Top, Height = 38, TabIndex = 0 };
             pnlCommands.Controls.AddRange(new Control[] { btnPrint, btnDesign });
             Controls.AddRange(new Control[] { documentViewer, pnlCommands });
             ClientSize = new Size(760, 560);
