@@ -48,7 +48,7 @@ BEGIN
     INNER JOIN Edu.`Student` st ON st.StudentId = r.StudentId
     INNER JOIN App.`Session` se ON se.SessionId = r.SessionId
     INNER JOIN Edu.`Class` c ON c.ClassId = r.ClassId
-    INNER JOIN Edu.`Group` g ON g.GroupId = r.GroupId
+    INNER JOIN Edu.`Group` g ON g.GroupId = r.GroupId AND g.ClassId = r.ClassId
     LEFT JOIN Edu.`Admission` a ON a.SessionId = r.SessionId AND a.StudentId = r.StudentId
     LEFT JOIN Edu.`Section` sc ON sc.SectionId = a.SectionId
     LEFT JOIN Sec.`User` u ON u.UserId = r.UserId
@@ -65,11 +65,11 @@ BEGIN
 END//
 DELIMITER ;
 
--- One paid receipt of this session, taken by the administrator.
+-- One paid receipt of this session (student 1001, class One, General), taken by the administrator.
 INSERT INTO Edu.`CollectionLine` (CollectionLineId, CollectionTypeId, Name, Amount, IsRequired, AppliedMonth, SessionId, ClassId, GroupId) VALUES
-    (1, 1, 'Tuition Fee', 1500, 1, NULL, 1, 1, 1),
-    (2, 2, 'Exam Fee', 500, 1, NULL, 1, 1, 1);
+    (1, 1, 'Tuition Fee', 1500, 1, NULL, 1, 3, 1),
+    (2, 2, 'Exam Fee', 500, 1, NULL, 1, 3, 1);
 INSERT INTO Edu.`Receipt` (ReceiptId, PaymentDate, SessionId, ClassId, GroupId, StudentId, Total, NetTotal, UserId) VALUES
-    (1, CURDATE(), 1, 1, 1, 1, 2000, 2000, 1);
+    (1, CURDATE(), 1, 3, 1, 1001, 2000, 2000, 1);
 INSERT INTO Edu.`ReceiptCollectionLine` (ReceiptId, CollectionLineId, Amount, ValidMonth) VALUES
     (1, 1, 1500, MAKEDATE(YEAR(CURDATE()), 1)), (1, 2, 500, MAKEDATE(YEAR(CURDATE()), 1));

@@ -129,7 +129,7 @@ namespace School.Tests
             Assert.Empty(Ui.Answer(() => Utils.PrintReceipt(1)));
             var receipt = File.ReadAllText(Directory.GetFiles(printed).Single());
             foreach (var line in new[] { "InstituteName: Green Valley High School", "InstituteAddress: 12 Lake Road, Dhanmondi, Dhaka 1209",
-                "InstitutePhone: +880 2 5555 0100", "Name: Rahim Uddin", "ClassName: Six", "Roll: 5", "InWord: Two Thousand Taka", "ReceivedBy: Administrator" })
+                "InstitutePhone: +880 2 5555 0100", "Name: Arif Hossain", "ClassName: One", "GroupName: General", "SectionName: A", "Roll: 1", "InWord: Two Thousand Taka", "ReceivedBy: Administrator" })
                 Assert.Contains("(" + line + ")", receipt);
             Assert.Contains("CollectionLineName: Tuition Fee  Amount: 1500", receipt);
             Assert.Contains("CollectionLineName: Exam Fee  Amount: 500", receipt);
