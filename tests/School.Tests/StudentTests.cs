@@ -10,6 +10,7 @@ using School.Libs.Dapper;
 using School.Models;
 using School.Utilities;
 using School.Views.Edu;
+using School.ViewModels.Edu;
 using Xunit;
 
 namespace School.Tests
@@ -160,6 +161,7 @@ namespace School.Tests
             Assert.Equal("Student not loaded! Please load first", dialogs.Single().Text);
             var sections = Behind.Query<int>("SELECT Id FROM [School.Section] WHERE ClassId = 3 AND GroupId = 1 ORDER BY Name");
             var moved = new Dictionary<int, int>();
+            var before = new List<StudentViewModel>();
             dialogs = Ui.Answer(() =>
             {
                 Pick(form, "lupClass", 3);
@@ -170,6 +172,7 @@ namespace School.Tests
                 foreach (var row in rows.Take(2))
                 {
                     var student = (ViewModels.Edu.StudentViewModel)row.DataBoundItem;
+                    before.Add(new StudentViewModel { StudentId = student.StudentId, SectionId = student.SectionId, Roll = student.Roll });
                     moved[student.StudentId] = sections.Single(s => s != student.SectionId);
                     row.Cells["gColSection"].Value = moved[student.StudentId];
                     row.Cells["gColRoll"].Value = 20 + row.Index;
@@ -187,6 +190,8 @@ namespace School.Tests
                 Assert.All(shown, s => Assert.Equal(moved[s.StudentId], s.SectionId));
                 Assert.Equal(new[] { 20, 21 }, shown.Select(s => s.RollOld).OrderBy(r => r));
             });
+            foreach (var b in before)
+                Connection.ExecuteSql($"UPDATE [School.Admission] SET SectionId = {b.SectionId}, Roll = {b.Roll} WHERE SessionId = 1 AND StudId = {b.StudentId}");
         }
 
         [Fact]
