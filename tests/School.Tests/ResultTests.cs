@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using School.Add_ons;
+using School.ViewModels;
+using Xunit;
+
+namespace School.Tests
+{
+    public class ResultTests : IDisposable
+    {
+        public ResultTests() => Behind.SignIn();
+
+        public void Dispose() => Ui.CloseAll();
+
+        // As the missing opener would: the dialog for a class's First Term, shown modal until it closes itself.
+        static (FrmPublishIndicatorJunior form, Label status, List<string> texts) Publisher(int classId, int gradeTypeId) => Ui.Run(() =>
+        {
+            var form = new FrmPublishIndicatorJunior { SessionId = 1, ClassId = classId, GroupId = 1, ExamId = 1, GradeTypeId = gradeTypeId };
+            var status = Behind.Get<Label>(form, "lblStatus");
+            var texts = new List<string>();
+            status.TextChanged += (s, e) => texts.Add(status.Text);
+            return (form, status, texts);
+        });
+
+        static string[] Published(int classId) =>
+            Behind.Query<FinalResultViewModel>($"SELECT * FROM [School.Result] WHERE SessionId = 1 AND ClassId = {classId} AND GroupId = 1 AND ExamId = 1 ORDER BY MeritPos")
+                .Select(r => $"{r.StudId} {r.ObtainedMarks:0.##}/{r.TotalMarks:0} {r.LetterGrade} #{r.MeritPos} {r.Remarks}".Trim()).ToArray();
+
+        [Theory]
+        [InlineData(1, 1, "2001 298/300 A+ (G) #1 Very good. Keep it up.", "2002 285.5/300 A #2 Average dood. Need more efforts.", "2003 205/300 F #3")]
+        [InlineData(2, 2, "2005 295/300 A+ (G) #1 Very good. Keep it up.", "2004 269/300 A #2 Average dood. Need more efforts.", "2006 135/300 F #3")]
+        [InlineData(2, 3, "2005 295/300 A+ (G) #1 Very good. Keep it up.", "2004 269/300 A+ (G) #2 Very good. Keep it up.", "2006 135/300 F #3 Failure.")]
+        public void PublishGradesAndRanksEveryStudentOfTheClass(int classId, int gradeTypeId, params string[] expected)
+        {
+            var (form, status, texts) = Publisher(classId, gradeTypeId);
+            Ui.Answer(10000, () => form.ShowDialog(), (Action<Form>)(f => { }));
+            Assert.True(Ui.Pump(() => status.Text == "Process was completed"), status.Text);
+            Assert.True(form.Success);
+            Assert.Equal(new[] { "Processing result 1 of 3", "Processing result 2 of 3", "Processing result 3 of 3", "Process was completed" }, texts);
+            var bar = Behind.Get<ProgressBarControl>(form, "progressBarControl1");
+            Assert.Equal((3, 3), Ui.Run(() => (bar.Properties.Maximum, bar.Position)));
+            Assert.Equal(expected, Published(classId));
+        }
+
+        [Fact]
+        public void CancelStopsBeforeAnythingIsPublished()
+        {
+            var (form, status, _) = Publisher(1, 3);
+            var before = Published(1);
+            // Clicked as the bar first moves: the worker waits on the screen then, and looks for the cancel next.
+            var bar = Behind.Get<ProgressBarControl>(form, "progressBarControl1");
+            Ui.Run(() => bar.EditValueChanged += (s, e) => { if (bar.Position == 1) Behind.Get<SimpleButton>(form, "btnCancel").PerformClick(); });
+            Ui.Answer(10000, () => form.ShowDialog(), (Action<Form>)(f => { }));
+            Assert.True(Ui.Pump(() => status.Text == "Process was cancelled"), status.Text);
+            Assert.False(form.Success);
+            Assert.Equal(before, Published(1));
+        }
+    }
+}
