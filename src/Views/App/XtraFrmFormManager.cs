@@ -66,7 +66,7 @@ namespace School.Views.App
                 FormName = form.FormName,
                 Namespace = form.Namespace,
                 Parameter = "",
-                MenuGroupId = DbContext.Menu.GetMenuGroups().Select(g => g.MenuGroupId).FirstOrDefault(),
+                MenuGroupId = ((List<MenuGroupModel>)repGroup.DataSource).Select(g => g.MenuGroupId).FirstOrDefault(),
                 MenuPosition = _items.Count == 0 ? 1 : _items.Max(i => i.MenuPosition) + 1
             });
             gridItems.RefreshDataSource();
