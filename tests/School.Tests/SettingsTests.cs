@@ -45,6 +45,8 @@ namespace School.Tests
                     Pick(c<LookUpEdit>("lupAttendanceTemplateOut"), "Departure");
                     c<CheckEdit>("chkInsecureCollection").Checked = true;
                 });
+                // Mono's file dialog reopens where it was last left; this test starts it afresh.
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
                 Ui.Answer(() => c<SimpleButton>("btnBrowsePhoto").PerformClick(), (Action<Form>)(f =>
                 {
                     f.ActiveControl.Text = logo;
