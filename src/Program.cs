@@ -45,22 +45,19 @@ namespace School
             Auth.ServerToday = license.Today;
             Settings.Today = license.Today;
 
-            UserModel user = null;
+            // A saved session signs in by itself; otherwise the login dialog signs the user in.
             var saved = Session.Read();
-            if (saved != null && saved.MachineName == Environment.MachineName)
+            UserModel user = saved != null && saved.MachineName == Environment.MachineName ? Users.Login(saved.Username, saved.Password) : null;
+            if (user != null)
             {
-                user = Users.Login(saved.Username, saved.Password);
-                Auth.SessionActive = user != null;
+                Auth.SessionActive = true;
+                SignIn(user);
             }
-            if (user == null)
+            else
             {
                 using (var login = new XtraFrmLogin())
-                {
                     if (login.ShowDialog() != DialogResult.OK) return;
-                    user = login.User;
-                }
             }
-            SignIn(user);
             Application.Run(new XtraFrmMain());
         }
 
