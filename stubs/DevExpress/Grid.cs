@@ -322,6 +322,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Value = lookUp.DisplayText(e.Value);
                 e.FormattingApplied = true;
             };
+            // Mono's combo cell writes its text into the row when the edit ends: a lookup cell keeps the chosen row's value member.
+            g.CellEndEdit += (s, e) =>
+            {
+                if (!(ColumnAt(e.ColumnIndex)?.ColumnEdit is RepositoryItemLookUpEdit lookUp)) return;
+                DataGridViewCell cell = g[e.ColumnIndex, e.RowIndex];
+                object row = lookUp.Rows.Cast<object>().FirstOrDefault(r => lookUp.TextOf(r) == Convert.ToString(cell.Value));
+                if (row != null) cell.Value = lookUp.ValueOf(row);
+            };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             g.MouseDoubleClick += (s, e) => OnDoubleClick(new DXMouseEventArgs(e.Button, e.Clicks, e.X + g.Left, e.Y + g.Top, e.Delta));
             g.CellPainting += (s, e) =>

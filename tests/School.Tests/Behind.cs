@@ -1,10 +1,13 @@
 // Test fixture: what the start does after the licence check (Settings from Config.dll, Auth from the login),
 // on the database of SCHOOL_DB_PORT (default 3306), and a way to read what the program wrote there.
+extern alias school;
 using System;
 using System.Linq;
 using System.Reflection;
 using School.DbContext.Sec;
+using Dapper;
 using School.Libs.Dapper;
+using SqlConnection = school::System.Data.SqlClient.SqlConnection;
 
 namespace School.Tests
 {
@@ -37,8 +40,17 @@ namespace School.Tests
             Program.SignIn(Users.Login(user, user));
         }
 
-        /// <summary>The rows of a query on the program's database.</summary>
-        public static T[] Query<T>(string sql) => Connection.GetQuery<T>(sql).ToArray();
+        /// <summary>The rows of a query on the program's database; the query's values go in as parameters.</summary>
+        public static T[] Query<T>(string sql, object param = null)
+        {
+            using (var con = new SqlConnection(Connection.ConnectionString())) return con.Query<T>(sql, param).ToArray();
+        }
+
+        /// <summary>Runs a statement on the program's database, its values as parameters.</summary>
+        public static void Execute(string sql, object param)
+        {
+            using (var con = new SqlConnection(Connection.ConnectionString())) con.Execute(sql, param);
+        }
 
         /// <summary>A private field of a form or control.</summary>
         public static T Get<T>(object owner, string field) =>

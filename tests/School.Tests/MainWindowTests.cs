@@ -48,6 +48,17 @@ namespace School.Tests
             return (XtraFrmFormManager)Tabs(main).Pages.Single().MdiChild;
         }
 
+        /// <summary>Edits a cell as the user does: its editor takes the text, or the list's item of that text, then a
+        /// click on the row's first cell ends the edit.</summary>
+        static void Edit(DataGridView grid, int row, string caption, string text)
+        {
+            grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == caption).Index, row];
+            grid.BeginEdit(true);
+            if (grid.EditingControl is ComboBox list) list.SelectedIndex = list.FindStringExact(text);
+            else grid.EditingControl.Text = text;
+            grid.CurrentCell = grid[0, row];
+        }
+
         static SimpleButton MenuButton(XtraFrmMain main, string text) =>
             Ui.All(Behind.Get<Menu>(main, "_menu")).OfType<SimpleButton>().First(b => b.Text == text);
 
@@ -149,12 +160,12 @@ namespace School.Tests
             var main = Open();
             Auth.AgentId = "AG-7";
             Auth.LicenseKey = "KEY-1";
-            var extended = false;
-            var dialogs = Ui.Answer(() => Behind.Get<BarButtonItem>(main, "barBtnLicenseInfo").PerformClick(),
-                (Action<Form>)(f => { ((XtraFrmLicenseInfo)f).LicenseExtended += (s, e) => extended = true; f.Close(); }));
+            var dialogs = Ui.Answer(() => Behind.Get<BarButtonItem>(main, "barBtnLicenseInfo").PerformClick(), DialogResult.Cancel);
             Assert.Contains("Agent: AG-7", dialogs[0].Text);
             Assert.Contains("Days left: 30", dialogs[0].Text);
             var info = Ui.Run(() => new XtraFrmLicenseInfo());
+            var extended = false;
+            info.LicenseExtended += (s, e) => extended = true;
             dialogs = Ui.Answer(() => info.ShowDialog(), Type("txtKey", "", "btnExtend"), DialogResult.OK, Type("txtKey", "KEY-2", "btnExtend"), DialogResult.OK);
             Assert.Equal("Enter the new licence key.", dialogs[1].Text);
             Assert.Equal("The licence server refused the key.", dialogs[3].Text);
@@ -188,6 +199,7 @@ namespace School.Tests
         public void DeveloperAccessNeedsAMaximisedWindowAndTheDevelopersPassword()
         {
             var main = Open();
+            Ui.Run(() => main.WindowState = FormWindowState.Normal);
             Assert.Empty(Ui.Answer(() => Keys(main, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D,
                 System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.E, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
             bool Grants(string password)
@@ -207,8 +219,9 @@ namespace School.Tests
         {
             var main = Open();
             var manager = OpenFormManager(main);
-            var forms = Behind.Get<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "viewForms");
-            var items = Behind.Get<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "viewItems");
+            var forms = Behind.Get<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "grdViewForms");
+            var items = Behind.Get<DevExpress.XtraGrid.Views.Grid.GridView>(manager, "grdViewItems");
+            var cells = Ui.All(Behind.Get<DevExpress.XtraGrid.GridControl>(manager, "grdCtrlItems")).OfType<DataGridView>().Single();
             var listed = Ui.Run(() => Enumerable.Range(0, forms.RowCount).Select(i => ((Models.MenuItemModel)forms.GetRow(i)).MenuName).ToList());
             Assert.Contains("Salary Head", listed);
             Assert.DoesNotContain("Main Form", listed);
@@ -217,10 +230,9 @@ namespace School.Tests
             {
                 forms.FocusedRowHandle = listed.IndexOf("Salary Head");
                 Behind.Get<SimpleButton>(manager, "btnAdd").PerformClick();
-                var added = (Models.MenuItemModel)items.GetRow(9);
-                added.MenuName = "Heads";
-                added.MenuGroupId = 3;
-                added.MenuPosition = 20;
+                Edit(cells, 9, "Menu name", "Heads");
+                Edit(cells, 9, "Group", "Accounts");
+                Edit(cells, 9, "Position", "20");
                 forms.FocusedRowHandle = listed.IndexOf("Salary Period");
                 Behind.Get<SimpleButton>(manager, "btnAdd").PerformClick();
                 items.FocusedRowHandle = 10;
@@ -229,6 +241,7 @@ namespace School.Tests
             try
             {
                 Assert.Equal("Saved successfully", Ui.Answer(() => Behind.Get<SimpleButton>(manager, "btnSave").PerformClick(), DialogResult.OK).Single().Text);
+                Assert.Equal(3, Behind.Query<int>("SELECT MenuGroupId FROM [School.MenuItem] WHERE MenuName = @Name", new { Name = "Heads" }).Single());
                 Assert.Contains("Accounts: Ledger, Heads", StartTests.MenuOf(Open()));
                 Ui.Run(() => Behind.Get<TextEdit>(manager, "txtMenuGroupName").Text = "Library");
                 var dialogs = Ui.Answer(() => Behind.Get<SimpleButton>(manager, "btnNewGroup").PerformClick(), (Action<Form>)(f =>

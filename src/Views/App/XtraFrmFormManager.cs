@@ -20,10 +20,10 @@ namespace School.Views.App
     /// </summary>
     public class XtraFrmFormManager : XtraForm
     {
-        private GridControl gridForms;
-        private GridView viewForms;
-        private GridControl gridItems;
-        private GridView viewItems;
+        private GridControl grdCtrlForms;
+        private GridView grdViewForms;
+        private GridControl grdCtrlItems;
+        private GridView grdViewItems;
         private RepositoryItemLookUpEdit repGroup;
         private TextEdit txtMenuGroupName;
         private SimpleButton btnNewGroup;
@@ -40,14 +40,14 @@ namespace School.Views.App
 
         private void OnLoad(object sender, EventArgs e)
         {
-            gridForms.DataSource = Assembly.GetExecutingAssembly().GetTypes()
+            grdCtrlForms.DataSource = Assembly.GetExecutingAssembly().GetTypes()
                 .Select(t => new { Type = t, Info = t.GetCustomAttribute<FormInfo>() })
                 .Where(f => f.Info != null && f.Info.Assignable)
                 .Select(f => new MenuItemModel { MenuName = f.Info.DisplayName, FormName = f.Type.Name, Namespace = f.Type.Namespace })
                 .OrderBy(f => f.MenuName).ToList();
             LoadGroups();
             _items = DbContext.Menu.GetAssignedMenuItems();
-            gridItems.DataSource = _items;
+            grdCtrlItems.DataSource = _items;
         }
 
         private void LoadGroups()
@@ -59,7 +59,7 @@ namespace School.Views.App
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!(viewForms.GetFocusedRow() is MenuItemModel form)) return;
+            if (!(grdViewForms.GetFocusedRow() is MenuItemModel form)) return;
             _items.Add(new MenuItemModel
             {
                 MenuName = form.MenuName,
@@ -69,14 +69,14 @@ namespace School.Views.App
                 MenuGroupId = ((List<MenuGroupModel>)repGroup.DataSource).Select(g => g.MenuGroupId).FirstOrDefault(),
                 MenuPosition = _items.Count == 0 ? 1 : _items.Max(i => i.MenuPosition) + 1
             });
-            gridItems.RefreshDataSource();
+            grdCtrlItems.RefreshDataSource();
         }
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            if (!(viewItems.GetFocusedRow() is MenuItemModel item)) return;
+            if (!(grdViewItems.GetFocusedRow() is MenuItemModel item)) return;
             _items.Remove(item);
-            gridItems.RefreshDataSource();
+            grdCtrlItems.RefreshDataSource();
         }
 
         private void btnNewGroup_Click(object sender, EventArgs e)
@@ -102,7 +102,7 @@ namespace School.Views.App
             {
                 MsgBox.Info("Saved successfully");
                 _items = DbContext.Menu.GetAssignedMenuItems();
-                gridItems.DataSource = _items;
+                grdCtrlItems.DataSource = _items;
             }
             else
             {
@@ -119,18 +119,18 @@ namespace School.Views.App
 
         private void InitializeComponent()
         {
-            gridForms = new GridControl { Location = new Point(12, 12), Size = new Size(260, 400) };
-            viewForms = new GridView();
-            gridForms.MainView = viewForms;
-            viewForms.Columns.Add(Column("MenuName", "Form", false));
-            gridItems = new GridControl { Location = new Point(370, 12), Size = new Size(560, 400) };
-            viewItems = new GridView();
-            gridItems.MainView = viewItems;
+            grdCtrlForms = new GridControl { Location = new Point(12, 12), Size = new Size(260, 400) };
+            grdViewForms = new GridView();
+            grdCtrlForms.MainView = grdViewForms;
+            grdViewForms.Columns.Add(Column("MenuName", "Form", false));
+            grdCtrlItems = new GridControl { Location = new Point(370, 12), Size = new Size(560, 400) };
+            grdViewItems = new GridView();
+            grdCtrlItems.MainView = grdViewItems;
             repGroup = new RepositoryItemLookUpEdit();
-            gridItems.RepositoryItems.Add(repGroup);
+            grdCtrlItems.RepositoryItems.Add(repGroup);
             var groupColumn = Column("MenuGroupId", "Group", true);
             groupColumn.ColumnEdit = repGroup;
-            viewItems.Columns.AddRange(new[]
+            grdViewItems.Columns.AddRange(new[]
             {
                 Column("MenuName", "Menu name", true), groupColumn, Column("Parameter", "Parameter", true),
                 Column("MenuPosition", "Position", true), Column("FormName", "Form", false)
@@ -144,7 +144,7 @@ namespace School.Views.App
             btnRemove.Click += btnRemove_Click;
             btnNewGroup.Click += btnNewGroup_Click;
             btnSave.Click += btnSave_Click;
-            Controls.AddRange(new Control[] { gridForms, gridItems, btnAdd, btnRemove, txtMenuGroupName, btnNewGroup, btnSave });
+            Controls.AddRange(new Control[] { grdCtrlForms, grdCtrlItems, btnAdd, btnRemove, txtMenuGroupName, btnNewGroup, btnSave });
             ClientSize = new Size(944, 460);
             Name = "XtraFrmFormManager";
             Text = "Form Manager";
