@@ -94,12 +94,11 @@ CREATE VIEW Edu.`Section` AS
 CREATE VIEW Edu.`Subject` AS
     SELECT s.Id AS SubjectId, gs.ClassId, gs.GroupId, s.Name, s.IsOptional AS SubjectTypeId, s.FullMarks, s.`Status` = 1 AS IsActive
     FROM School.`School.GroupSubject` gs INNER JOIN School.`School.Subject` s ON s.Id = gs.SubjectId;
+-- The newer names beside every column of the legacy table, which StudentModel reads.
 CREATE VIEW Edu.`Student` AS
-    SELECT StudId AS StudentId, StudName AS Name, StudNameBengali AS NameBengali, DateOfBirth, Gender AS GenderId,
-           BloodGroup AS BloodGroupId, Religion AS ReligionId, Mobile, PresentAddress, PermanentAddress, PreviousInstitution,
-           FatherName, FatherNameBengali, FatherMobile, MotherName, MotherNameBengali, MotherMobile, GuardianName,
-           GuardianNameBengali, GuardianMobile, Email, Relationship AS RelationId, Photo
-    FROM School.`School.Student`;
+    SELECT s.*, s.StudId AS StudentId, s.StudName AS Name, s.StudNameBengali AS NameBengali, s.Gender AS GenderId,
+           s.BloodGroup AS BloodGroupId, s.Religion AS ReligionId, s.Relationship AS RelationId
+    FROM School.`School.Student` s;
 CREATE VIEW Edu.`Admission` AS
     SELECT SessionId, StudId AS StudentId, ClassId, GroupId, SectionId, Roll, Waiver, AdditionalSubjectId AS OptionalSubjectId,
            `Status` = 1 AS IsActive

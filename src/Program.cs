@@ -5,6 +5,7 @@ using School.DbContext.App;
 using School.DbContext.Sec;
 using School.Libs.Dapper;
 using School.Models.Sec;
+using School.Utilities;
 using School.Views.Sec;
 using Session = School.Utilities.Session;
 
@@ -34,8 +35,7 @@ namespace School
             var license = new License(Connection.ConnectionString(), Auth.PasswordSalt);
             if (!license.IsValid)
             {
-                XtraMessageBoxEx.Show("This copy has no valid licence. Please contact your dealer to activate it.", "SIMS",
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MsgBox.Error("This copy has no valid licence. Please contact your dealer to activate it.");
                 return;
             }
             Auth.AgentId = license.AgentId;

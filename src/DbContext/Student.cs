@@ -243,7 +243,7 @@ namespace School.DbContext
         {
             
 
-            string sql = string.Format("SELECT * FROM [School.Student] WHERE StudId = {0}", studentId);
+            string sql = string.Format("SELECT * FROM Edu.[Student] WHERE StudentId = {0}", studentId);
 
             using (IDbConnection connection = new SqlConnection(ConnectionString()))
             {
