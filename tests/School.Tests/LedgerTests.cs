@@ -69,8 +69,8 @@ namespace School.Tests
             Set(f, "txtDepriPecent", 10m);
             Set(f, "txtDepriYear", 5m);
             Assert.Equal("Saved successfully", Save(f).Single().Text);
-            var main = Behind.Query<AccountsModel>($"SELECT * FROM [School.Accounts] WHERE Name = '{name}'").Single();
-            var depri = Behind.Query<AccountsModel>($"SELECT * FROM [School.Accounts] WHERE Id = {main.DepriId}").Single();
+            var main = Behind.Query<AccountsModel>("SELECT * FROM [School.Accounts] WHERE Name = @name", new { name }).Single();
+            var depri = Behind.Query<AccountsModel>("SELECT * FROM [School.Accounts] WHERE Id = @DepriId", main).Single();
             Assert.Equal((15, 5, 5000m, 10m, 5, 0), (main.ParentId, main.Level, main.OpeningBalance, main.DepriPercent, main.DepriYear, main.IsDepri));
             Assert.Equal(("Acc. Depreciation - " + name, 15, 5000m, 0m, 1, depri.Id), (depri.Name, depri.ParentId, depri.OpeningBalance, depri.DepriPercent, depri.IsDepri, depri.DepriId));
             Assert.Contains(name + " 5000", Rows(f));
@@ -81,14 +81,14 @@ namespace School.Tests
             Set(f, "txtName", name + " Oak");
             Set(f, "txtDepriYear", 8m);
             Assert.Equal("Updated successfully", Save(f).Single().Text);
-            var after = Behind.Query<AccountsModel>($"SELECT * FROM [School.Accounts] WHERE Id IN ({main.Id}, {depri.Id}) ORDER BY IsDepri");
+            var after = Behind.Query<AccountsModel>("SELECT * FROM [School.Accounts] WHERE Id IN (@Id, @DepriId) ORDER BY IsDepri", main);
             Assert.Equal(new[] { name + " Oak", "Acc. Depreciation - " + name + " Oak" }, after.Select(a => a.Name));
             Assert.Equal((8, depri.Id), (after[0].DepriYear, after[0].DepriId));
 
             Ui.Run(() => Behind.Get<LookUpEdit>(f, "lupParent").EditValue = 20);
             Set(f, "txtName", name);
             Assert.Equal("Saved successfully", Save(f).Single().Text);
-            Assert.Equal(new[] { "Credit 0" }, Behind.Query<string>($"SELECT CONCAT(Nature, ' ', DepriId) FROM [School.Accounts] WHERE ParentId = 20 AND Name = '{name}'"));
+            Assert.Equal(new[] { "Credit 0" }, Behind.Query<string>("SELECT CONCAT(Nature, ' ', DepriId) FROM [School.Accounts] WHERE ParentId = 20 AND Name = @name", new { name }));
         }
 
         [Fact]

@@ -65,7 +65,8 @@ namespace School.Tests
                 Get<LookUpEdit>(form, "lupSalaryType").EditValue = 2;
             });
             Assert.Equal("Updated successfully", Ui.Answer(() => Click(form, "btnSave"), DialogResult.OK).Single().Text);
-            var saved = Behind.Query<SalaryHeadViewModel>($"SELECT SalaryHeadName, SalaryTypeId, IsOtherHead FROM [School.SalaryHead] WHERE SalaryHeadName LIKE '{name}%'").Single();
+            var saved = Behind.Query<SalaryHeadViewModel>(
+                "SELECT SalaryHeadName, SalaryTypeId, IsOtherHead FROM [School.SalaryHead] WHERE SalaryHeadName LIKE @Pattern", new { Pattern = name + "%" }).Single();
             Assert.Equal((name + " pay", 2, 1), (saved.SalaryHeadName, saved.SalaryTypeId, saved.IsOtherHead));
             Assert.Equal("Save", Ui.Run(() => Get<SimpleButton>(form, "btnSave").Text));
         }
@@ -175,7 +176,7 @@ namespace School.Tests
             Assert.Equal(Behind.Query<int>("SELECT MIN(PeriodId) FROM [School.SalaryPeriod] WHERE IsProcessed = 0").Single(), period);
             Assert.Equal(new[] { "All", "(1) Rahim Uddin", "(2) Nasima Akter", "(3) Kamal Hossain", "(4) Farhana Rahman" }, Items(employee));
             string Lines() => string.Join(" ", Behind.Query<SalaryStructureRow>(
-                $"SELECT EmpId, COUNT(*) AS N, SUM(Amount) AS Amount FROM [School.SalaryProcess] WHERE PeriodId = {period} GROUP BY EmpId ORDER BY EmpId").Select(r => $"{r.EmpId}:{r.N}:{r.Amount:0}"));
+                "SELECT EmpId, COUNT(*) AS N, SUM(Amount) AS Amount FROM [School.SalaryProcess] WHERE PeriodId = @period GROUP BY EmpId ORDER BY EmpId", new { period }).Select(r => $"{r.EmpId}:{r.N}:{r.Amount:0}"));
             var structures = string.Join(" ", Behind.Query<SalaryStructureRow>(
                 "SELECT EmpId, COUNT(*) AS N, SUM(Amount) AS Amount FROM [School.SalaryStructure] GROUP BY EmpId ORDER BY EmpId").Select(r => $"{r.EmpId}:{r.N}:{r.Amount:0}"));
             void Press(string button, string message) => Assert.Equal(message, Ui.Answer(() => Click(form, button), DialogResult.OK).Single().Text);

@@ -26,7 +26,8 @@ namespace School.Tests
         });
 
         static string[] Published(int classId) =>
-            Behind.Query<FinalResultViewModel>($"SELECT * FROM [School.Result] WHERE SessionId = 1 AND ClassId = {classId} AND GroupId = 1 AND ExamId = 1 ORDER BY MeritPos")
+            Behind.Query<FinalResultViewModel>(
+                "SELECT * FROM [School.Result] WHERE SessionId = 1 AND ClassId = @classId AND GroupId = 1 AND ExamId = 1 ORDER BY MeritPos", new { classId })
                 .Select(r => $"{r.StudId} {r.ObtainedMarks:0.##}/{r.TotalMarks:0} {r.LetterGrade} #{r.MeritPos} {r.Remarks}".Trim()).ToArray();
 
         [Theory]

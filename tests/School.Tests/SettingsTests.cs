@@ -45,12 +45,15 @@ namespace School.Tests
                     Pick(c<LookUpEdit>("lupAttendanceTemplateOut"), "Departure");
                     c<CheckEdit>("chkInsecureCollection").Checked = true;
                 });
-                // Mono's file dialog reopens where it was last left; this test starts it afresh.
-                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
+                // The file name box takes the logo's folder first, then its name, as a user would type them.
                 Ui.Answer(() => c<SimpleButton>("btnBrowsePhoto").PerformClick(), (Action<Form>)(f =>
                 {
-                    f.ActiveControl.Text = logo;
-                    ((Button)f.AcceptButton).PerformClick();
+                    var fileName = Ui.All(f).OfType<ComboBox>().Single(b => b.DropDownStyle == ComboBoxStyle.DropDown);
+                    foreach (var text in new[] { Path.GetDirectoryName(logo), Path.GetFileName(logo) })
+                    {
+                        fileName.Text = text;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
                 }));
                 Assert.True(Ui.Run(() => c<SimpleButton>("btnRemovePhoto").Enabled));
                 var dialogs = Ui.Answer(() => c<SimpleButton>("btnSaveChanges").PerformClick(), DialogResult.OK);

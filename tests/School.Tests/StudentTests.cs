@@ -77,9 +77,9 @@ namespace School.Tests
                 Click(form, "btnSave");
             }, DialogResult.OK);
             Assert.Equal($"Id: {next}\r\nName: Rafiq Islam\r\nSaved successfully.".Replace("\r\n", Environment.NewLine), dialogs.Single().Text);
-            var student = Behind.Query<StudentModel>($"SELECT * FROM [School.Student] WHERE StudId = {next}").Single();
+            var student = Behind.Query<StudentModel>("SELECT * FROM [School.Student] WHERE StudId = @next", new { next }).Single();
             Assert.Equal(("Abdul Karim Mia", "Banani, Dhaka", 1), (student.GuardianName, student.PermanentAddress, student.Relationship));
-            var admission = Behind.Query<AdmissionModel>($"SELECT * FROM [School.Admission] WHERE StudId = {next}").Single();
+            var admission = Behind.Query<AdmissionModel>("SELECT * FROM [School.Admission] WHERE StudId = @next", new { next }).Single();
             Assert.Equal((1, 11, 2, 7, 1, 4), (admission.SessionId, admission.ClassId, admission.GroupId, admission.Roll, admission.Waiver, admission.AdditionalSubjectId));
             Assert.Equal((next + 1).ToString(), Ui.Run(() => Behind.Get<TextEdit>(form, "txtStudId").Text));
         }
@@ -182,7 +182,7 @@ namespace School.Tests
             }, DialogResult.OK, DialogResult.OK);
             Assert.Equal(new[] { "Student not selected", "Section changed successfully." }, dialogs.Select(d => d.Text));
             foreach (var m in moved)
-                Assert.Equal(m.Value, Behind.Query<int>($"SELECT SectionId FROM Edu.[Admission] WHERE SessionId = 1 AND StudentId = {m.Key}").Single());
+                Assert.Equal(m.Value, Behind.Query<int>("SELECT SectionId FROM Edu.[Admission] WHERE SessionId = 1 AND StudentId = @Key", m).Single());
             Ui.Run(() =>
             {
                 Click(form, "btnLoad");
@@ -191,7 +191,7 @@ namespace School.Tests
                 Assert.Equal(new[] { 20, 21 }, shown.Select(s => s.RollOld).OrderBy(r => r));
             });
             foreach (var b in before)
-                Connection.ExecuteSql($"UPDATE [School.Admission] SET SectionId = {b.SectionId}, Roll = {b.Roll} WHERE SessionId = 1 AND StudId = {b.StudentId}");
+                Behind.Execute("UPDATE [School.Admission] SET SectionId = @SectionId, Roll = @Roll WHERE SessionId = 1 AND StudId = @StudentId", b);
         }
 
         [Fact]
