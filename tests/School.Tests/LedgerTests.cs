@@ -76,7 +76,7 @@ namespace School.Tests
             Assert.Contains(name + " 5000", Rows(f));
 
             var view = Behind.Get<GridView>(f, "grdViewLedger");
-            Ui.Run(() => view.PerformDoubleClick(Rows(f).ToList().IndexOf(name + " 5000")));
+            Ui.DoubleClick(view.GridControl, Rows(f).ToList().IndexOf(name + " 5000"));
             Assert.Equal((name, "Update"), Ui.Run(() => (Behind.Get<TextEdit>(f, "txtName").Text, Behind.Get<SimpleButton>(f, "btnSave").Text)));
             Set(f, "txtName", name + " Oak");
             Set(f, "txtDepriYear", 8m);

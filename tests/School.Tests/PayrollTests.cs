@@ -32,7 +32,7 @@ namespace School.Tests
 
         /// <summary>Double-clicks the grid row whose text starts with text.</summary>
         static void DoubleClickRow(Form f, string grid, string view, string text) => Ui.Run(() =>
-            Get<GridView>(f, view).PerformDoubleClick(Array.FindIndex(Shown(f, grid), r => r.StartsWith(text + "|"))));
+            Ui.DoubleClick(Get<GridView>(f, view).GridControl, Array.FindIndex(Shown(f, grid), r => r.StartsWith(text + "|"))));
 
         [Fact]
         public void SalaryHeadListsAddsAndUpdatesHeads()

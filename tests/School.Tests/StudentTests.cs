@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using School.Add_ons;
 using School.Libs.Dapper;
 using School.Models;
@@ -156,7 +155,6 @@ namespace School.Tests
         public void SectionChangerMovesTheCheckedStudents()
         {
             var form = Open<XtraFrmSectionChanger>("Section Changer");
-            var view = Behind.Get<GridView>(form, "grdViewSectionChangerList");
             var dialogs = Ui.Answer(() => Click(form, "btnChangeNow"), DialogResult.OK);
             Assert.Equal("Student not loaded! Please load first", dialogs.Single().Text);
             var sections = Behind.Query<int>("SELECT Id FROM [School.Section] WHERE ClassId = 3 AND GroupId = 1 ORDER BY Name");
@@ -176,7 +174,7 @@ namespace School.Tests
                     moved[student.StudentId] = sections.Single(s => s != student.SectionId);
                     row.Cells["gColSection"].Value = moved[student.StudentId];
                     row.Cells["gColRoll"].Value = 20 + row.Index;
-                    view.SelectRow(row.Index);
+                    row.Cells.OfType<DataGridViewCheckBoxCell>().First().Value = true;
                 }
                 Click(form, "btnChangeNow");
             }, DialogResult.OK, DialogResult.OK);

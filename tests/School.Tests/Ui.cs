@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -109,6 +110,19 @@ namespace School.Tests
         /// <summary>The control of type T named name inside root.</summary>
         public static T Find<T>(Control root, string name) where T : Control =>
             All(root).OfType<T>().FirstOrDefault(c => c.Name == name) ?? throw new ArgumentException($"no {typeof(T).Name} named {name} in {root.GetType().Name}");
+
+        /// <summary>Double-clicks a row of the grid in control as a user does: the first click makes it current, the mouse rests over it.</summary>
+        public static void DoubleClick(Control control, int row) => Run(() =>
+        {
+            var grid = All(control).OfType<DataGridView>().Single();
+            var column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible);
+            grid.CurrentCell = grid[column.Index, row];
+            var r = grid.GetCellDisplayRectangle(column.Index, row, false);
+            var point = new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+            Cursor.Position = grid.PointToScreen(point);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, point.X, point.Y, 0) });
+        });
 
         /// <summary>Closes every open form (between tests).</summary>
         public static void CloseAll() => Run(() => { foreach (var f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Dispose(); });
