@@ -203,8 +203,6 @@ namespace DevExpress.XtraBars
         public bool DisableCustomization { get; set; }
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
     }
 
     /// <summary>A bar, shown as a tool strip in its manager's dock control on the bar's side.</summary>

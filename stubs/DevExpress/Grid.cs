@@ -171,8 +171,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
     }
 
     public class ColumnHeaderCustomDrawEventArgs : EventArgs
@@ -237,14 +235,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : Grid.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderBy(i => i).ToArray();
             return rows.Length > 0 || _selector != null || FocusedRowHandle < 0 ? rows : new[] { FocusedRowHandle };
         }
-        public void SelectRow(int rowHandle) => Mark(rowHandle, true);
-        public void UnselectRow(int rowHandle) => Mark(rowHandle, false);
-        private void Mark(int rowHandle, bool selected)
-        {
-            if (rowHandle < 0 || rowHandle >= RowCount) return;
-            if (_selector != null) Grid.Rows[rowHandle].Cells[_selector.Index].Value = selected;
-            else Grid.Rows[rowHandle].Selected = selected;
-        }
 
         /// <summary>What lies under a point given in the grid control's client coordinates.</summary>
         public GridHitInfo CalcHitInfo(Point point)
@@ -257,16 +247,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 InRow = hit.RowIndex >= 0 && (cell || hit.Type == DataGridViewHitTestType.RowHeader),
                 RowHandle = hit.RowIndex >= 0 ? hit.RowIndex : GridControl.InvalidRowHandle
             };
-        }
-
-        /// <summary>Acts as a user's double-click on a row: focuses it, puts the mouse over it and raises DoubleClick.</summary>
-        public void PerformDoubleClick(int rowHandle)
-        {
-            FocusedRowHandle = rowHandle;
-            Rectangle r = Grid.GetCellDisplayRectangle(Grid.CurrentCell.ColumnIndex, rowHandle, false);
-            var point = new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
-            Cursor.Position = Grid.PointToScreen(point);
-            OnDoubleClick(new DXMouseEventArgs(MouseButtons.Left, 2, point.X, point.Y, 0));
         }
 
         private GridColumn ColumnAt(int index) => index >= 0 && index < Grid.Columns.Count ? Grid.Columns[index].Tag as GridColumn : null;
