@@ -117,7 +117,7 @@ namespace DevExpress.XtraReports.UI
         private static string Row(object row) => string.Join("  ", TypeDescriptor.GetProperties(row).Cast<PropertyDescriptor>().Select(p => p.Name + ": " + p.GetValue(row)));
 
         /// <summary>Where Print puts the pages, as a PDF file, when the printer is not installed (no printer is, here).</summary>
-        public static string PrintFolder { get; set; } = Path.Combine(Path.GetTempPath(), "print");
+        private static readonly string PrintFolder = Path.Combine(Path.GetTempPath(), "School.Print");
 
         public void Print() => Print(null);
 

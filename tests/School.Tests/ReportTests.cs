@@ -15,10 +15,15 @@ namespace School.Tests
 {
     public class ReportTests : IDisposable
     {
-        // No printer is installed here: the stand-in prints to PDF files in this folder.
-        readonly string printed = XtraReport.PrintFolder = Path.Combine(Path.GetTempPath(), "print-" + Guid.NewGuid());
+        // No printer is installed here: the stand-in prints to PDF files in this folder (README, Stand-ins).
+        static readonly string folder = Path.Combine(Path.GetTempPath(), "School.Print");
+        readonly string[] before = Files();
+        readonly string exported = Path.Combine(Path.GetTempPath(), "receipt-" + Guid.NewGuid() + ".pdf");
 
-        public void Dispose() { Ui.CloseAll(); if (Directory.Exists(printed)) Directory.Delete(printed, true); }
+        static string[] Files() => Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+        string[] Printed() => Files().Except(before).ToArray();
+
+        public void Dispose() { Ui.CloseAll(); foreach (var file in Printed().Append(exported)) File.Delete(file); }
 
         static MemoryStream ReceiptLayout()
         {
@@ -52,11 +57,10 @@ namespace School.Tests
             Assert.Contains("Fee: Tuition", shown);
 
             Assert.Empty(Ui.Answer(report.Print));
-            var path = Path.Combine(printed, "receipt.pdf");
-            Assert.Empty(Ui.Answer(() => report.Export(path)));
-            foreach (var file in Directory.GetFiles(printed))
+            Assert.Empty(Ui.Answer(() => report.Export(exported)));
+            foreach (var file in Printed().Append(exported))
                 Assert.Contains("(InstituteName: Green Valley High School)", File.ReadAllText(file));
-            Assert.Equal(2, Directory.GetFiles(printed).Length);
+            Assert.Single(Printed());
 
             // A parameter the layout does not define fails; the debug handler shows it, without one it is dropped.
             report.SetParameter("Principal", "Mr. Karim");
@@ -127,7 +131,7 @@ namespace School.Tests
             Behind.SignIn();
             Utils.LoadAppSettings();
             Assert.Empty(Ui.Answer(() => Utils.PrintReceipt(1)));
-            var receipt = File.ReadAllText(Directory.GetFiles(printed).Single());
+            var receipt = File.ReadAllText(Printed().Single());
             foreach (var line in new[] { "InstituteName: Green Valley High School", "InstituteAddress: 12 Lake Road, Dhanmondi, Dhaka 1209",
                 "InstitutePhone: +880 2 5555 0100", "Name: Arif Hossain", "ClassName: One", "GroupName: General", "SectionName: A", "Roll: 1", "InWord: Two Thousand Taka", "ReceivedBy: Administrator" })
                 Assert.Contains("(" + line + ")", receipt);
@@ -136,7 +140,7 @@ namespace School.Tests
 
             Settings.ReceiptPrinter = "Counter Printer";
             Assert.Equal("Counter Printer printer not connected", Ui.Answer(() => Utils.PrintReceipt(1), DialogResult.OK).Single().Text);
-            Assert.Single(Directory.GetFiles(printed));
+            Assert.Single(Printed());
         }
     }
 }
