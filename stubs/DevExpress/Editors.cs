@@ -153,6 +153,16 @@ namespace DevExpress.XtraEditors
         }
         public object MenuManager { get; set; }
 
+        /// <summary>
+        /// Auto-sized, the button takes its text's size and its padding, as the designer's sizes show, and the
+        /// 4 pixels each side within which the button paints its text (shorter than that, it paints none).
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size text = TextRenderer.MeasureText(Text, Font);
+            return new Size(text.Width + Padding.Horizontal + 8, text.Height + Padding.Vertical + 8);
+        }
+
         /// <summary>Raises Click when the button is enabled, whether or not it can take focus or is on screen.</summary>
         public new void PerformClick() { if (Enabled) OnClick(EventArgs.Empty); }
     }

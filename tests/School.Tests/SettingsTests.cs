@@ -119,6 +119,19 @@ namespace School.Tests
         }
 
         [Fact]
+        public void TheResultTagsAllLieWithinTheirPanel()
+        {
+            var frm = OpenTemplateMaker();
+            T c<T>(string name) => Behind.Get<T>(frm, name);
+            Ui.Run(() =>
+            {
+                Pick(c<LookUpEdit>("lupTemplateType"), "Result");
+                var tags = c<FlowLayoutPanel>("flpResult");
+                Assert.All(tags.Controls.OfType<SimpleButton>(), b => Assert.True(tags.ClientRectangle.Contains(b.Bounds), b.Text));
+            });
+        }
+
+        [Fact]
         public void SaveNamesANewTemplateAndUpdatesALoadedOne()
         {
             var frm = OpenTemplateMaker();
