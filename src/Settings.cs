@@ -36,7 +36,7 @@ namespace School
         public static bool SendAdmissionSms { get; set; }
         public static bool InsecureCollection { get; set; }
         public static byte[] Logo { get; set; }
-        public static Image DefaultLogo { get; } = new Bitmap(128, 128);
+        public static Image DefaultLogo { get; } = DevExpress.Utils.ImageCollection.Blank(new Size(128, 128));
         public static int CollectionTemplateId { get; set; }
         public static int AttendanceTemplateInId { get; set; }
         public static int AttendanceTemplateOutId { get; set; }

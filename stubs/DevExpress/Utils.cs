@@ -137,7 +137,19 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) : this() { container?.Add(this); }
         public ImageCollectionImages Images { get; }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        internal Image Blank() => new Bitmap(ImageSize.Width, ImageSize.Height);
+        internal Image Blank() => Blank(ImageSize);
+
+        /// <summary>Blank placeholder art: a plain light grey square with a darker edge, opaque, so that it shows where to click.</summary>
+        public static Image Blank(Size size)
+        {
+            var image = new Bitmap(size.Width, size.Height);
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.Clear(Color.LightGray);
+                g.DrawRectangle(Pens.Gray, 0, 0, size.Width - 1, size.Height - 1);
+            }
+            return image;
+        }
 
         /// <summary>The stored images, as the designer's resource holds them.</summary>
         public ImageCollectionStreamer ImageStream
@@ -147,7 +159,7 @@ namespace DevExpress.Utils
             {
                 Images.Clear();
                 if (value == null) return;
-                for (int i = 0; i < value.Count; i++) Images.Add(new Bitmap(value.Size.Width, value.Size.Height));
+                for (int i = 0; i < value.Count; i++) Images.Add(Blank(value.Size));
             }
         }
         public void BeginInit() { }
