@@ -36,11 +36,23 @@ namespace School
         public static bool SendAdmissionSms { get; set; }
         public static bool InsecureCollection { get; set; }
         public static byte[] Logo { get; set; }
-        public static Image DefaultLogo { get; } = DevExpress.Utils.ImageCollection.Blank(new Size(128, 128));
+        public static Image DefaultLogo { get; } = BlankLogo();
         public static int CollectionTemplateId { get; set; }
         public static int AttendanceTemplateInId { get; set; }
         public static int AttendanceTemplateOutId { get; set; }
         public static int AdmissionTemplateId { get; set; }
+
+        /// <summary>Blank placeholder art for the default logo: a light grey square with a darker edge.</summary>
+        private static Image BlankLogo()
+        {
+            var logo = new Bitmap(128, 128);
+            using (Graphics g = Graphics.FromImage(logo))
+            {
+                g.Clear(Color.LightGray);
+                g.DrawRectangle(Pens.Gray, 0, 0, 127, 127);
+            }
+            return logo;
+        }
     }
 
     /// <summary>

@@ -140,7 +140,7 @@ namespace DevExpress.Utils
         internal Image Blank() => Blank(ImageSize);
 
         /// <summary>Blank placeholder art: a plain light grey square with a darker edge, opaque, so that it shows where to click.</summary>
-        public static Image Blank(Size size)
+        internal static Image Blank(Size size)
         {
             var image = new Bitmap(size.Width, size.Height);
             using (Graphics g = Graphics.FromImage(image))
