@@ -329,9 +329,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 _cellRepo = ColumnAt(g.CurrentCell.ColumnIndex)?.ColumnEdit as RepositoryItemTextEdit;
                 _cellValue = g.CurrentCell.Value;
-                if (e.Control is ComboBox combo)
+                if (e.Control is ComboBox combo && ColumnAt(g.CurrentCell.ColumnIndex)?.ColumnEdit is RepositoryItemLookUpEdit lookUp)
                 {
+                    // The editor lists the item's rows as they are now and starts at the cell's row, not at the first.
                     combo.SelectedIndexChanged -= OnCellChoice;
+                    combo.DataSource = lookUp.Rows;
+                    combo.SelectedIndex = lookUp.Rows.IndexOf(lookUp.RowOf(_cellValue));
                     combo.SelectedIndexChanged += OnCellChoice;
                 }
                 if (!(e.Control is TextBox box)) return;

@@ -226,23 +226,8 @@ namespace School.Tests
             Assert.Contains("Salary Head", listed);
             Assert.DoesNotContain("Main Form", listed);
             Assert.Equal(9, Ui.Run(() => items.RowCount));
-            Ui.Run(() =>
-            {
-                forms.FocusedRowHandle = listed.IndexOf("Salary Head");
-                Behind.Get<SimpleButton>(manager, "btnAdd").PerformClick();
-                Edit(cells, 9, "Menu name", "Heads");
-                Edit(cells, 9, "Group", "Accounts");
-                Edit(cells, 9, "Position", "20");
-                forms.FocusedRowHandle = listed.IndexOf("Salary Period");
-                Behind.Get<SimpleButton>(manager, "btnAdd").PerformClick();
-                items.FocusedRowHandle = 10;
-                Behind.Get<SimpleButton>(manager, "btnRemove").PerformClick();
-            });
             try
             {
-                Assert.Equal("Saved successfully", Ui.Answer(() => Behind.Get<SimpleButton>(manager, "btnSave").PerformClick(), DialogResult.OK).Single().Text);
-                Assert.Equal(3, Behind.Query<int>("SELECT MenuGroupId FROM [School.MenuItem] WHERE MenuName = @Name", new { Name = "Heads" }).Single());
-                Assert.Contains("Accounts: Ledger, Heads", StartTests.MenuOf(Open()));
                 Ui.Run(() => Behind.Get<TextEdit>(manager, "txtMenuGroupName").Text = "Library");
                 var dialogs = Ui.Answer(() => Behind.Get<SimpleButton>(manager, "btnNewGroup").PerformClick(), (Action<Form>)(f =>
                 {
@@ -250,7 +235,28 @@ namespace School.Tests
                     Behind.Get<SimpleButton>(f, "btnSave").PerformClick();
                 }), DialogResult.OK);
                 Assert.Equal("Saved successfully", dialogs[1].Text);
-                Assert.Equal("about_32x32.png", Behind.Query<string>("SELECT ImageName FROM [School.MenuGroup] WHERE MenuGroupName = 'Library'").Single());
+                var (library, image) = Behind.Query<(int, string)>("SELECT MenuGroupId, ImageName FROM [School.MenuGroup] WHERE MenuGroupName = @Name", new { Name = "Library" }).Single();
+                Assert.Equal("about_32x32.png", image);
+                Ui.Run(() =>
+                {
+                    cells.CurrentCell = cells[1, 6];
+                    cells.BeginEdit(true);
+                    Assert.Equal("Accounts", cells.EditingControl.Text);
+                    forms.FocusedRowHandle = listed.IndexOf("Salary Head");
+                    Behind.Get<SimpleButton>(manager, "btnAdd").PerformClick();
+                    Edit(cells, 9, "Menu name", "Heads");
+                    Edit(cells, 9, "Group", "Library");
+                    Edit(cells, 9, "Position", "20");
+                    forms.FocusedRowHandle = listed.IndexOf("Salary Period");
+                    Behind.Get<SimpleButton>(manager, "btnAdd").PerformClick();
+                    items.FocusedRowHandle = 10;
+                    Behind.Get<SimpleButton>(manager, "btnRemove").PerformClick();
+                });
+                Assert.Equal("Saved successfully", Ui.Answer(() => Behind.Get<SimpleButton>(manager, "btnSave").PerformClick(), DialogResult.OK).Single().Text);
+                Assert.Equal(library, Behind.Query<int>("SELECT MenuGroupId FROM [School.MenuItem] WHERE MenuName = @Name", new { Name = "Heads" }).Single());
+                var menu = StartTests.MenuOf(Open());
+                Assert.Contains("Accounts: Ledger", menu);
+                Assert.Contains("Library: Heads", menu);
             }
             finally
             {
