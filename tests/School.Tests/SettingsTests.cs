@@ -21,7 +21,9 @@ namespace School.Tests
         {
             Behind.SignIn();
             var before = Setting.Get().OrderBy(s => s.SettingId).ToList();
-            var logo = Path.Combine(Path.GetTempPath(), "school-logo.png");
+            // The logo sits in a folder of its own: Mono's file dialog blocks listing the temporary folder's pipes.
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "school-logo-" + Guid.NewGuid())).FullName;
+            var logo = Path.Combine(folder, "logo.png");
             using (var image = new Bitmap(150, 150)) image.Save(logo, ImageFormat.Png);
             try
             {
@@ -73,7 +75,11 @@ namespace School.Tests
                     Assert.False(c<SimpleButton>("btnRemovePhoto").Enabled);
                 });
             }
-            finally { Setting.SaveChanges(before); }
+            finally
+            {
+                Setting.SaveChanges(before);
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
