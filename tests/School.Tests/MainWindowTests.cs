@@ -231,10 +231,11 @@ namespace School.Tests
                 Ui.Run(() => Behind.Get<TextEdit>(manager, "txtMenuGroupName").Text = "Library");
                 var dialogs = Ui.Answer(() => Behind.Get<SimpleButton>(manager, "btnNewGroup").PerformClick(), (Action<Form>)(f =>
                 {
+                    Behind.Get<SimpleButton>(f, "btnSave").PerformClick();
                     Behind.Get<GalleryControl>(f, "galleryCtrl").Gallery.Groups[0].Items[2].Checked = true;
                     Behind.Get<SimpleButton>(f, "btnSave").PerformClick();
-                }), DialogResult.OK);
-                Assert.Equal("Saved successfully", dialogs[1].Text);
+                }), DialogResult.OK, DialogResult.OK);
+                Assert.Equal(new[] { "Select an icon for the menu group.", "Saved successfully" }, dialogs.Skip(1).Select(d => d.Text));
                 var (library, image) = Behind.Query<(int, string)>("SELECT MenuGroupId, ImageName FROM [School.MenuGroup] WHERE MenuGroupName = @Name", new { Name = "Library" }).Single();
                 Assert.Equal("about_32x32.png", image);
                 Ui.Run(() =>

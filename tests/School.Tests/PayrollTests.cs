@@ -201,6 +201,25 @@ namespace School.Tests
             Assert.Equal("", Lines());
         }
 
+        [Fact]
+        public void SalaryStructureTotalFollowsTheEmployeeAndClearZeroesTheGridsAndTheTotal()
+        {
+            var form = Open<XtraFrmSalaryStructure>();
+            LookUpEdit employee = Get<LookUpEdit>(form, "lupEmployee");
+            TextEdit total = Get<TextEdit>(form, "txtTotalGrossSalary");
+            Ui.Run(() => { Get<LookUpEdit>(form, "lupDepartment").EditValue = 2; employee.EditValue = 3; });
+            Type(form, "grdCtrlAddition", 1, "9500");
+            Ui.Run(() => employee.EditValue = 2);
+            var stored = Behind.Query<decimal>("SELECT SUM(Amount) FROM [School.SalaryStructure] WHERE EmpId = 2").Single();
+            Assert.Equal(stored, Ui.Run(() => total.EditValue.ToDecimal()));
+            Ui.Run(() => Get<CheckEdit>(form, "chkBySalaryPolicy").Checked = true);
+            Assert.Equal(stored, Ui.Run(() => Get<TextEdit>(form, "txtGrossSalary").EditValue.ToDecimal()));
+
+            Ui.Run(() => { Get<CheckEdit>(form, "chkBySalaryPolicy").Checked = false; Click(form, "btnClear"); });
+            Assert.All(Shown(form, "grdCtrlAddition").Concat(Shown(form, "grdCtrlDeduction")), r => Assert.EndsWith("|0.00", r));
+            Assert.Equal(0m, Ui.Run(() => total.EditValue.ToDecimal()));
+        }
+
         public class SalaryStructureRow { public int EmpId; public long N; public decimal Amount; }
     }
 }

@@ -67,8 +67,13 @@ namespace School.Views.App
         private void btnSave_Click(object sender, EventArgs e)
         {
             // With SingleCheck mode at most one item is checked; if none is checked this returns
-            // no item, and the next line dereferences it.
+            // no item, and the user is asked to pick one.
             var item=galleryCtrl.Gallery.GetCheckedItem();
+            if (item == null)
+            {
+                MsgBox.Exclamation("Select an icon for the menu group.");
+                return;
+            }
             var imageName = item.Caption;
             var id = School.DbContext.Menu.SaveMenuGroup(MenuGroupName, imageName);
             // Only a positive id counts as saved; zero or negative shows an error and keeps the

@@ -84,6 +84,7 @@ namespace School.Views.Hrm
             var deductionHeads = heads.Where(x => x.SalaryTypeName.Equals("Deduction")).ToList();
             grdCtrlAddition.DataSource = additionHeads;
             grdCtrlDeduction.DataSource = deductionHeads;
+            txtTotalGrossSalary.EditValue = additionHeads.Sum(x => x.Amount) + deductionHeads.Sum(x => x.Amount);
             // In policy mode the gross field starts as the sum of the loaded addition amounts.
             if (chkBySalaryPolicy.Checked)
                 txtGrossSalary.EditValue = additionHeads.Sum(x => x.Amount);
@@ -138,9 +139,12 @@ namespace School.Views.Hrm
 
             additionHeads.ForEach(x => x.Amount = 0m);
             deductionHeads.ForEach(x => x.Amount = 0m);
+            grdCtrlAddition.RefreshDataSource();
+            grdCtrlDeduction.RefreshDataSource();
+            txtTotalGrossSalary.EditValue = 0m;
 
-            // Outside policy mode only the amounts are reset, and the gross value and photo are
-            // kept.
+            // Outside policy mode only the amounts and their total are reset, and the gross value
+            // and photo are kept.
             if (!chkBySalaryPolicy.Checked) return;
             txtGrossSalary.EditValue = 0m;
             picEmpPhoto.EditValue = null;
