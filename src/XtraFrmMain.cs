@@ -280,8 +280,8 @@ namespace School
             // a visible tab, so the same form opened from two menu entries with different captions
             // gets two tabs.
             if (IsPageOpened(appForm)) return;
-            // An empty or null parameter takes the parameterless path; any other value forces the
-            // one-argument constructor.
+            // An empty or null parameter takes the parameterless path; any other value goes to the
+            // form's one-argument constructor when it has one.
             Control control = !string.IsNullOrEmpty(appForm.Parameter) ? (Control)LoadView(appForm.FormName, appForm.Namespace, appForm.Parameter) : (Control)LoadView(appForm.FormName, appForm.Namespace);
             if (control == null) return;
             Type baseClass = control.GetType().BaseType;
@@ -326,8 +326,9 @@ namespace School
             }
             // A type with no parameterless constructor is treated as needing the menu's parameter;
             // such a type opened with an empty parameter is refused with a message instead of
-            // failing inside Activator.
-            bool hasParameter = formType.GetConstructor(Type.EmptyTypes) == null;
+            // failing inside Activator. A type that also has a one-string constructor takes a given
+            // parameter through it.
+            bool hasParameter = formType.GetConstructor(Type.EmptyTypes) == null || paramArray.Length > 0 && formType.GetConstructor(new[] { typeof(string) }) != null;
             if (hasParameter && paramArray.Length == 0)
             {
                 MsgBox.Error(@"Parameter not present");
@@ -464,12 +465,14 @@ namespace School
                 }
             };
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void barBtnSecurity_ItemClick(object sender, ItemClickEventArgs e)
         {
             XtraFrmChangePassword frm = new XtraFrmChangePassword();
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void barBtnLicenseInfo_ItemClick(object sender, ItemClickEventArgs e)
@@ -477,6 +480,7 @@ namespace School
             XtraFrmLicenseInfo frm = new XtraFrmLicenseInfo();
             frm.LicenseExtended += OnLicenseExtended;
             frm.ShowDialog();
+            frm.Dispose();
         }
         private static void OnLicenseExtended(object sender, EventArgs e)
         {
@@ -499,6 +503,7 @@ namespace School
         {
             XtraFrmAbout frm = new XtraFrmAbout();
             frm.ShowDialog();
+            frm.Dispose();
         }
         private void OnUpdateCancelled(object sender, EventArgs e)
         {
