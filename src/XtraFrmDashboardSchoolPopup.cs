@@ -45,6 +45,7 @@ namespace School
 
 			openStudentDetails.Student				= studDetails;
 			openStudentDetails.ShowDialog();
+			openStudentDetails.Dispose();
 		}
 	}
 }

@@ -302,9 +302,8 @@ namespace School.Views.App
         
         private void btnRemovePhoto_Click(object sender, EventArgs e)
         {
-            // The picture box shows the default logo, but Settings.Logo is cleared. Saving right
-            // after this stores whatever GetImageArray derives from the default image now in
-            // picLogo, not the empty array set here.
+            // The picture box shows the default logo, and Settings.Logo is cleared. Saving right
+            // after this stores the empty array, as GetImageArray gives for the default logo.
             picLogo.Image = Settings.DefaultLogo;
             btnRemovePhoto.Enabled = false;
             Settings.Logo = new byte[] { };
@@ -314,9 +313,10 @@ namespace School.Views.App
         {
             Image Logo = picLogo.Image;
 
-            // With no image the logo is saved as an empty array rather than null. The load path
-            // treats both null and a zero-length array as "no logo".
-            if (Logo is null)
+            // With no image, or the default logo left by Remove, the logo is saved as an empty
+            // array rather than null. The load path treats both null and a zero-length array as
+            // "no logo".
+            if (Logo is null || Logo == Settings.DefaultLogo)
             {
                 return new byte[] { };
             }
@@ -330,12 +330,14 @@ namespace School.Views.App
                 // box shows, so the stored image always has the box's dimensions. Zoom mode
                 // letterboxes non-square images, and the white back colour fills the margins. The
                 // result is 24-bit with no alpha, so transparency is lost.
-                Bitmap CorrectedLogo = new Bitmap(picLogo.Width, picLogo.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                CorrectedLogo.SetResolution(72, 72);
+                using (Bitmap CorrectedLogo = new Bitmap(picLogo.Width, picLogo.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+                {
+                    CorrectedLogo.SetResolution(72, 72);
 
-                picLogo.DrawToBitmap(CorrectedLogo, new Rectangle(0, 0, picLogo.Width, picLogo.Height));
+                    picLogo.DrawToBitmap(CorrectedLogo, new Rectangle(0, 0, picLogo.Width, picLogo.Height));
 
-                return CorrectedLogo.ToByteArray(ImageFormat.Png);
+                    return CorrectedLogo.ToByteArray(ImageFormat.Png);
+                }
             }
         }
 
@@ -349,9 +351,11 @@ namespace School.Views.App
 
             if (ChoosePhoto.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
 
-            // The bitmap is built from the chosen file's path and shown directly in the picture
-            // box. Its size decides which branch GetImageArray takes when saving.
-            Bitmap Image = new Bitmap(ChoosePhoto.FileName);
+            // A copy of the bitmap read from the chosen file is shown in the picture box, so the
+            // file is not kept open. Its size decides which branch GetImageArray takes when saving.
+            Bitmap Image;
+            using (Bitmap Chosen = new Bitmap(ChoosePhoto.FileName))
+                Image = new Bitmap(Chosen);
 
             picLogo.EditValue = Image;
             btnRemovePhoto.Enabled = true;

@@ -198,6 +198,7 @@ namespace School.Views.App
 				frm.PromptText = "Enter Template Name";
 				frm.ShowDialog();
 				var name = frm.InputValue;
+				frm.Dispose();
 				// A blank or cancelled name means nothing is saved.
 				if (!string.IsNullOrEmpty(name))
 				{

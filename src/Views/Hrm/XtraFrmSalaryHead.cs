@@ -109,11 +109,14 @@ namespace School.Views.Hrm
 
         private bool IsValid()
         {
-            // Only the head name is checked; an empty salary type passes and is saved through
-            // ToInt32 of a null EditValue.
             if (txtSalaryHead.Text.Trim().Length == 0)
             {
                 MsgBox.Warning("Enter salary header");
+                return false;
+            }
+            if (lupSalaryType.EditValue.ToInt32() == 0)
+            {
+                MsgBox.Warning("Select salary type");
                 return false;
             }
 

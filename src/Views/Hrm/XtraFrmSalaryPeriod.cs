@@ -206,7 +206,8 @@ namespace School.Views.Hrm
         {
             if (e.NewValue.ToInt32() < spnFrom.EditValue.ToInt32())
                 e.Cancel = true;
-            spnFrom.Properties.MaxValue = e.NewValue.ToInt32();
+            else
+                spnFrom.Properties.MaxValue = e.NewValue.ToInt32();
             spnTo.Properties.MinValue = spnFrom.EditValue.ToInt32();
         }
 
