@@ -112,6 +112,15 @@ namespace School.Tests
         }
 
         [Fact]
+        public void AmountInWordsNamesTheWholeAmountAndEachDigitOfTheFraction()
+        {
+            Assert.Equal("Twelve point five Paisa Only", Libs.ReportTool.Helper.AmountInWord("12.5"));
+            Assert.Equal("Twelve point zero five Paisa Only", Libs.ReportTool.Helper.AmountInWord("12.05"));
+            Assert.Equal("Zero point five Paisa Only", Libs.ReportTool.Helper.AmountInWord("0.5"));
+            Assert.Equal("Minus Twelve point five Paisa Only", Libs.ReportTool.Helper.AmountInWord("-12.5"));
+        }
+
+        [Fact]
         public void SettingDesignerSavesAsTheStoredLayout()
         {
             var designer = new SettingDesignerTool(ReceiptLayout(), null);

@@ -20,6 +20,7 @@ namespace School.Libs.ReportTool
         {
             var taka = 0;
             var point = 0;
+            var fraction = string.Empty;
             var returnValue = string.Empty;
 
             // Text before the dot is the whole amount and text after it is the fraction. For
@@ -28,7 +29,8 @@ namespace School.Libs.ReportTool
             {
                 var breaked = inputAmount.Split('.');
                 taka = breaked[0].ToInt32();
-                point = breaked[1].ToInt32();
+                fraction = breaked[1];
+                point = fraction.ToInt32();
             }
             else
             {
@@ -39,7 +41,7 @@ namespace School.Libs.ReportTool
             {
                 // Array entries with trailing spaces and empty remainders leave doubled spaces in
                 // this string; the regex at the end collapses them.
-                returnValue = MakeWords(taka) + " point " + GetPoint(point) + " " + endTagPoint;
+                returnValue = MakeWords(Math.Abs(taka)) + " point " + GetPoint(fraction) + " " + endTagPoint;
             }
             else if (taka > 0)
             {
@@ -51,13 +53,13 @@ namespace School.Libs.ReportTool
                 // from the absolute value, and the sign is prepended below.
                 var takaToInt = Math.Abs(taka);
                 if (point > 0)
-                    returnValue = MakeWords(takaToInt) + " point " + GetPoint(point) + " " + endTagPoint;
+                    returnValue = MakeWords(takaToInt) + " point " + GetPoint(fraction) + " " + endTagPoint;
                 else if (takaToInt > 0)
                     returnValue = MakeWords(takaToInt) + " " + endTagCurrency;
             }
 
             if (taka == 0)
-                return "Zero " + endTagCurrency;
+                return point > 0 ? "Zero" + returnValue : "Zero " + endTagCurrency;
 
             if (taka < 0)
                 returnValue = "Minus " + returnValue;
@@ -136,10 +138,10 @@ namespace School.Libs.ReportTool
             return word;
         }
 
-        private static string GetPoint(int inputText)
+        private static string GetPoint(string inputText)
         {
-            // The fraction is read digit by digit, so 75 gives "seven five".
-            var chars = inputText.ToString().ToCharArray();
+            // The fraction is read digit by digit as written, so 75 gives "seven five" and 05 "zero five".
+            var chars = inputText.ToCharArray();
             var returnValue = string.Empty;
 
             foreach (var chr in chars)
