@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.UserDesigner;
 using School.Libs.ReportTool;
 using School.Libs.Tools;
 using School.Reports.Edu;
@@ -93,6 +94,8 @@ namespace School.Tests
             Assert.Equal(new[] { "SaveFile", "SaveAll" }, commands);
             Assert.Equal("Enter Report Name", dialogs[1].Text);
             Assert.Equal("Fee List", saved.ReportName);
+            // The same table opens the designer again.
+            Assert.IsType<XRDesignForm>(Ui.Answer(tool.Design.ShowDialog, Do(f => f.Close())).Single().Form);
 
             // The report reads the saved layout back; its viewer's Design saves it again, without asking a name.
             ReportInfo again = null;

@@ -97,11 +97,11 @@ namespace School.Libs.ReportTool
                 var dataSet = new DataSet("Data Source");
 
                 // A null or unsupported DataSource leaves the DataSet with no tables, so Tables[0]
-                // below throws and the message goes to the debug handler. Adding a DataTable that
-                // already belongs to another DataSet also throws.
+                // below throws and the message goes to the debug handler. A DataTable is added as a
+                // copy, since it may already belong to another DataSet (or to an earlier call's).
                 if (DataSource is DataTable)  //For Datatable
                 {
-                    dataSet.Tables.Add((DataTable)DataSource);
+                    dataSet.Tables.Add(((DataTable)DataSource).Copy());
                 }
                 else if (DataSource is DataSet) //For Dataset
                 {
