@@ -19,7 +19,7 @@ namespace School.Libs.ReportTool
         private readonly List<Parameter> _parameters;
         /// <summary>
         /// Held by reference, never copied; every ShowDialog, Print and Export reads this same
-        /// stream.
+        /// stream from its start.
         /// </summary>
         private MemoryStream _stream;
 
@@ -82,6 +82,7 @@ namespace School.Libs.ReportTool
             try
             {
                 var report = new XtraReport { DataSource = DataSource };
+                _stream.Position = 0;
                 // The layout must be loaded before parameters are set, because the Parameters
                 // collection comes from the layout.
                 report.LoadLayout(_stream);
@@ -120,6 +121,7 @@ namespace School.Libs.ReportTool
             try
             {
                 var report = new XtraReport { DataSource = DataSource };
+                _stream.Position = 0;
                 report.LoadLayout(_stream);
                 foreach (var parameter in _parameters)
                     report.Parameters[parameter.Name].Value = parameter.Value;
@@ -136,6 +138,7 @@ namespace School.Libs.ReportTool
             try
             {
                 var report = new XtraReport { DataSource = DataSource };
+                _stream.Position = 0;
                 report.LoadLayout(_stream);
                 foreach (var parameter in _parameters)
                     report.Parameters[parameter.Name].Value = parameter.Value;

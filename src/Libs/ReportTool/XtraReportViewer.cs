@@ -46,6 +46,8 @@ namespace School.Libs.ReportTool
 
         private void btnDesign_Click(object sender, EventArgs e)
         {
+            // The report has read the layout Stream to its end: the designer reads it from the start.
+            Stream.Position = 0;
             var designer = new XtraReportDesignerTool(Stream, ReportDocument.DataSource);
             designer.ReportEventCompleted += (s, evt) => ReportEventCompleted?.Invoke(this, evt);
             designer.ShowDesigner();
