@@ -48,11 +48,15 @@ namespace School.Tests
         }
 
         [Fact]
-        public void TheRunningVersionOnTheServerIsAlreadyTheLatest()
+        public void TheRunningVersionOnTheServerIsAlreadyTheLatestAndAnotherProgramFindsNoUpdate()
         {
             Settings.UpdateUri = Serve("1.0.0.0");
-            var dialogs = ClickUpdate(Main(), DialogResult.OK);
+            var main = Main();
+            var dialogs = ClickUpdate(main, DialogResult.OK);
             Assert.Equal("You already have the latest version of SIMS installed", dialogs.Single().Text);
+            // The server describes program 99 only.
+            Settings.AppId = "7";
+            Assert.Equal("No new updates available!", ClickUpdate(main, DialogResult.OK).Single().Text);
         }
 
         [Fact]

@@ -60,7 +60,7 @@ namespace School.Libs.Updater
                 document.Load(updateUri.AbsoluteUri);
                 if (document.DocumentElement == null) return null;
 
-                XmlNode node = document.DocumentElement.SelectSingleNode("//App[@Id='99']");
+                XmlNode node = document.DocumentElement.SelectSingleNode("//App[@Id='" + appId + "']");
                 if (node == null) return null;
 
                 Version version = Version.Parse(node["Version"].InnerText);
