@@ -14,13 +14,16 @@ namespace School.Libs.Updater
             switch (algo)
             {
                 case HashType.MD5:
-                    hashValue = MakeHashString(MD5.Create().ComputeHash(new FileStream(filePath, FileMode.Open)));
+                    using (var stream = new FileStream(filePath, FileMode.Open))
+                        hashValue = MakeHashString(MD5.Create().ComputeHash(stream));
                     break;
                 case HashType.SHA1:
-                    hashValue = MakeHashString(SHA1.Create().ComputeHash(new FileStream(filePath, FileMode.Open)));
+                    using (var stream = new FileStream(filePath, FileMode.Open))
+                        hashValue = MakeHashString(SHA1.Create().ComputeHash(stream));
                     break;
                 case HashType.SHA512:
-                    hashValue = MakeHashString(SHA512.Create().ComputeHash(new FileStream(filePath, FileMode.Open)));
+                    using (var stream = new FileStream(filePath, FileMode.Open))
+                        hashValue = MakeHashString(SHA512.Create().ComputeHash(stream));
                     break;
             }
 
