@@ -131,8 +131,9 @@ namespace School.Libs.Updater
                     }
                     else
                     {
-                        WebClient client = new WebClient();
-                        string query = client.DownloadString(updateChecker.QueryUri);
+                        string query;
+                        using (WebClient client = new WebClient())
+                            query = client.DownloadString(updateChecker.QueryUri);
 
                         if (dialog1 == DialogResult.OK && dialog2 == DialogResult.OK && dialog3 == DialogResult.OK)
                         {
