@@ -97,7 +97,7 @@ namespace School.Tests
         [Fact]
         public void UpdateRunsTheScriptAndTheWorkerStartsTheNewVersionInPlace()
         {
-            var uri = Publish(Script);
+            var uri = Publish(Script + "\nGO;");
             // The program ends with Application.Exit and starts the worker: it runs in a child process from a copy of the bin folder.
             string program = Path.Combine(folder, "program"), bin = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory(program);

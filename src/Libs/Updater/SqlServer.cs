@@ -37,7 +37,7 @@ namespace School.Libs.Updater
 
             string[] separator = new string[] { "GO;" };
 
-            string[] sqlCommands = sql.Split(separator, StringSplitOptions.None);
+            string[] sqlCommands = sql.Split(separator, StringSplitOptions.RemoveEmptyEntries);
             
             using (SqlTransaction transaction = _connection.BeginTransaction())
             {
