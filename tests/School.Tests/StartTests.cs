@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
+using School.DbContext.Sec;
 using School.Views.Sec;
 using Xunit;
 
@@ -45,6 +47,31 @@ namespace School.Tests
                 Assert.Equal(4, MenuOf(main).Length);
                 Assert.Equal("Settings: Settings, Template Maker", MenuOf(main)[3]);
             });
+        }
+
+        [Fact]
+        public void SavedPrivilegesMakeTheRolesMenuAndAFailedSaveKeepsTheOldOnes()
+        {
+            // As a role screen would: the role's menu groups and items as rows.
+            DataTable Rows(params (object group, object menu)[] rows)
+            {
+                var table = new DataTable();
+                table.Columns.Add("GroupMenuId"); table.Columns.Add("MenuId");
+                foreach (var row in rows) table.Rows.Add(row.group, row.menu);
+                return table;
+            }
+            string[] Menu() { Behind.SignIn("clerk"); return Ui.Run(() => { var main = new XtraFrmMain(); main.Show(); return MenuOf(main); }); }
+            Behind.SignIn();
+            var menu = new[] { "Payroll: Salary Head, Salary Period, Salary Process", "Accounts: Ledger" };
+            try
+            {
+                Assert.True(Users.SaveRolePrivilege(Rows((3, 7), (2, 3), (2, 4), (2, 6)), 2));
+                Assert.Equal(menu, Menu());
+                // A row without its menu item fails the save, and the role keeps what it had.
+                Assert.False(Users.SaveRolePrivilege(Rows((2, 5), (2, null)), 2));
+                Assert.Equal(menu, Menu());
+            }
+            finally { Users.SaveRolePrivilege(Rows((3, 7), (2, 3), (2, 4)), 2); }
         }
 
         public static string[] MenuOf(XtraFrmMain main) =>

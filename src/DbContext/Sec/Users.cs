@@ -190,23 +190,29 @@ namespace School.DbContext.Sec
                 using (var con = new SqlConnection(ConnectionString()))
                 {
                     con.Open();
-                    var query = "DELETE FROM [School.UserRolePrivilege] WHERE RoleId =@RoleId";
-                    using (var cmd = new SqlCommand(query, con))
+                    using (var tran = con.BeginTransaction())
                     {
-                        cmd.Parameters.AddWithValue("@RoleId", roleId);
-                        cmd.ExecuteNonQuery();
-                    }
-                    query = "INSERT INTO [School.UserRolePrivilege] (RoleId, GroupMenuId, MenuId) VALUES(@RoleId, @GroupMenuId, @MenuId)";
-                    using (var cmd = new SqlCommand(query, con))
-                    {
-                        foreach (DataRow p in privileges.Rows)
+                        var query = "DELETE FROM [School.UserRolePrivilege] WHERE RoleId =@RoleId";
+                        using (var cmd = new SqlCommand(query, con))
                         {
-                            cmd.Parameters.Clear();
+                            cmd.Transaction = tran;
                             cmd.Parameters.AddWithValue("@RoleId", roleId);
-                            cmd.Parameters.AddWithValue("@GroupMenuId", Convert.ToInt32(p["GroupMenuId"]));
-                            cmd.Parameters.AddWithValue("@MenuId", Convert.ToInt32(p["MenuId"]));
                             cmd.ExecuteNonQuery();
-                        }         
+                        }
+                        query = "INSERT INTO [School.UserRolePrivilege] (RoleId, MenuGroupId, MenuId) VALUES(@RoleId, @GroupMenuId, @MenuId)";
+                        using (var cmd = new SqlCommand(query, con))
+                        {
+                            cmd.Transaction = tran;
+                            foreach (DataRow p in privileges.Rows)
+                            {
+                                cmd.Parameters.Clear();
+                                cmd.Parameters.AddWithValue("@RoleId", roleId);
+                                cmd.Parameters.AddWithValue("@GroupMenuId", Convert.ToInt32(p["GroupMenuId"]));
+                                cmd.Parameters.AddWithValue("@MenuId", Convert.ToInt32(p["MenuId"]));
+                                cmd.ExecuteNonQuery();
+                            }         
+                        }
+                        tran.Commit();
                     }
                 }
                 return true;
