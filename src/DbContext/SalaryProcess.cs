@@ -305,8 +305,8 @@ namespace School.DbContext
         }
 
         /// <summary>
-        /// Despite the extra head parameters, this deletes IsOtherHead = 0 rows exactly as the
-        /// three-argument rollback does; salaryHeadId and amount are not read.
+        /// Removes one extra pay head's lines (IsOtherHead = 1) for the same three scopes as the
+        /// five-argument Salary; structure lines stay. The amount is not read.
         /// </summary>
         public static bool SalaryRollBack(int salaryPeriodId, int departmentId, int empId, int salaryHeadId, decimal amount)
         {
@@ -321,10 +321,11 @@ namespace School.DbContext
 
                         if (empId > 0)
                         {
-                            string sqlText = @"DELETE FROM dbo.[School.SalaryProcess] WHERE PeriodId = @PeriodId AND EmpId =@EmpId AND IsOtherHead =0";
+                            string sqlText = @"DELETE FROM dbo.[School.SalaryProcess] WHERE PeriodId = @PeriodId AND EmpId =@EmpId AND IsOtherHead =1 AND SalaryHeadId =@SalaryHeadId";
                             cmd.CommandText = sqlText;
                             cmd.Parameters.AddWithValue("@PeriodId", salaryPeriodId);
                             cmd.Parameters.AddWithValue("@EmpId", empId);
+                            cmd.Parameters.AddWithValue("@SalaryHeadId", salaryHeadId);
                             cmd.ExecuteNonQuery();
                         }
                         else if (departmentId > 0 && empId == 0)
@@ -333,16 +334,18 @@ namespace School.DbContext
                             var sourceIds = salaryStructures.GroupBy(e => e.EmpId).Select(g => g.First().EmpId);
                             var theIds = string.Join(",", sourceIds.ToArray());
 
-                            string sqlText = string.Format(@"DELETE FROM dbo.[School.SalaryProcess] WHERE PeriodId = @PeriodId AND IsOtherHead =0 AND EmpId IN ({0})", theIds);
+                            string sqlText = string.Format(@"DELETE FROM dbo.[School.SalaryProcess] WHERE PeriodId = @PeriodId AND IsOtherHead =1 AND SalaryHeadId = @SalaryHeadId AND EmpId IN ({0})", theIds);
                             cmd.CommandText = sqlText;
                             cmd.Parameters.AddWithValue("@PeriodId", salaryPeriodId);
+                            cmd.Parameters.AddWithValue("@SalaryHeadId", salaryHeadId);
                             cmd.ExecuteNonQuery();
                         }
                         else
                         {
-                            string sqlText = @"DELETE FROM dbo.[School.SalaryProcess] WHERE PeriodId = @PeriodId AND IsOtherHead =0";
+                            string sqlText = @"DELETE FROM dbo.[School.SalaryProcess] WHERE PeriodId = @PeriodId AND IsOtherHead =1 AND SalaryHeadId = @SalaryHeadId";
                             cmd.CommandText = sqlText;
                             cmd.Parameters.AddWithValue("@PeriodId", salaryPeriodId);
+                            cmd.Parameters.AddWithValue("@SalaryHeadId", salaryHeadId);
                             cmd.ExecuteNonQuery();
                         }
                         return true;

@@ -201,6 +201,26 @@ namespace School.Tests
             Assert.Equal("", Lines());
         }
 
+        [Fact]
+        public void AnExtraHeadIsPaidAndRolledBackForOneEmployeeADepartmentOrEveryoneBesideTheStructureLines()
+        {
+            // As a bonus screen would: the structure lines of everyone, then a Festival Bonus (head 7) added and rolled back.
+            Behind.SignIn();
+            var period = Behind.Query<int>("SELECT MIN(PeriodId) FROM [School.SalaryPeriod] WHERE IsProcessed = 0").Single();
+            string Lines(int other) => string.Join(" ", Behind.Query<string>(
+                "SELECT CONCAT(EmpId, ':', SalaryHeadId) FROM [School.SalaryProcess] WHERE PeriodId = @period AND IsOtherHead = @other ORDER BY EmpId, SalaryHeadId", new { period, other }));
+            Assert.True(School.DbContext.SalaryProcess.Salary(period, 0, 0));
+            var structure = Lines(0);
+            foreach (var (department, employee, bonus) in new[] { (0, 1, "1:7"), (2, 0, "2:7 3:7"), (0, 0, "1:7 2:7 3:7") })
+            {
+                Assert.True(School.DbContext.SalaryProcess.Salary(period, department, employee, 7, 1000m));
+                Assert.Equal(bonus, Lines(1));
+                Assert.True(School.DbContext.SalaryProcess.SalaryRollBack(period, department, employee, 7, 1000m));
+                Assert.Equal(("", structure), (Lines(1), Lines(0)));
+            }
+            Assert.True(School.DbContext.SalaryProcess.SalaryRollBack(period, 0, 0));
+        }
+
         public class SalaryStructureRow { public int EmpId; public long N; public decimal Amount; }
     }
 }
