@@ -140,10 +140,11 @@ namespace School.DbContext
                     }
                     catch (Exception ex)
                     {
-                        // On failure the error is discarded and the list returned is empty, so
-                        // callers cannot tell a failure from having no results.
+                        // On failure the work is rolled back and the error goes on to the caller,
+                        // so a failure is not taken for having no results.
                         string msg = ex.Message;
                         trn.Rollback();
+                        throw;
                     }
 
 

@@ -59,5 +59,23 @@ namespace School.Tests
             Assert.False(form.Success);
             Assert.Equal(before, Published(1));
         }
+
+        [Fact]
+        public void AFailedMeritRankingSaysSoAndKeepsThePublishedResults()
+        {
+            var (form, status, _) = Publisher(1, 1);
+            Ui.Answer(10000, () => form.ShowDialog(), (Action<Form>)(f => { }));
+            var before = Published(1);
+            Assert.NotEmpty(before);
+            // The ranking table out of reach, as when the database fails during the run; the user closes the dialog on the message.
+            (form, status, _) = Publisher(1, 1);
+            Ui.Run(() => status.TextChanged += (s, e) => { if (status.Text.StartsWith("There was")) form.Close(); });
+            Behind.Execute("RENAME TABLE ResultProcessTemp TO ResultProcessTempAway", null);
+            try { Ui.Answer(10000, () => form.ShowDialog(), (Action<Form>)(f => { })); }
+            finally { Behind.Execute("RENAME TABLE ResultProcessTempAway TO ResultProcessTemp", null); }
+            Assert.Equal("There was an error running the process. The thread aborted", Ui.Run(() => status.Text));
+            Assert.False(form.Success);
+            Assert.Equal(before, Published(1));
+        }
     }
 }
