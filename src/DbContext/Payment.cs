@@ -228,7 +228,7 @@ namespace School.DbContext
             using (var connection = new SqlConnection(ConnectionString()))
             {
                 var query =
-                    $"SELECT sp.SessionId ,sp.ClassId ,sp.GroupId ,sp.StudId ,sp.FeeId ,MAX(sp.ValidMonth) AS ValidMonth FROM dbo.[School.Payment] sp GROUP BY sp.SessionId ,sp.ClassId ,sp.GroupId ,sp.StudId ,sp.FeeId HAVING sp.SessionId ={sessionId} AND sp.ClassId ={classId} AND sp.GroupId ={departmentId} AND  sp.StudId ={studId}";
+                    $"SELECT sp.SessionId ,sp.ClassId ,sp.GroupId ,sp.StudId ,sp.FeeId AS CollectionLineId ,MAX(sp.ValidMonth) AS ValidMonth FROM dbo.[School.Payment] sp GROUP BY sp.SessionId ,sp.ClassId ,sp.GroupId ,sp.StudId ,sp.FeeId HAVING sp.SessionId ={sessionId} AND sp.ClassId ={classId} AND sp.GroupId ={departmentId} AND  sp.StudId ={studId}";
                 return connection.Query<FeeModel>(query).ToList();
             }
         }
