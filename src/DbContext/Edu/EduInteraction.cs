@@ -98,7 +98,7 @@ namespace School.DbContext.Edu
                     catch (Exception)
                     {
                         tran.Rollback();
-                        return receiptId;
+                        return 0;
                     }
                 }
             }
