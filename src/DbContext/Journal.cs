@@ -50,7 +50,7 @@ namespace School.DbContext
                             cmd.Parameters.AddWithValue("@ChqueDate", null);
                             cmd.Parameters.AddWithValue("@AccountNo", string.Empty);
                             cmd.Parameters.AddWithValue("@TrxId", string.Empty);
-                            cmd.Parameters.AddWithValue("@Narration", string.Empty);
+                            cmd.Parameters.AddWithValue("@Narration", narration);
                             cmd.Parameters.AddWithValue("@UserId", Auth.UserId);
 
                             // The cast requires the procedure to return an int in the first
