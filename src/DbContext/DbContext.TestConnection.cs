@@ -15,7 +15,7 @@ namespace School.DbContext
         /// </summary>
         public static bool Test(string serverName, string databaseName, string username, string password)
         {
-            var testString = $@"Data Source={serverName};Initial Catalog={databaseName};Persist Security Info=True;User ID={username};Password={password};Connection Timeout=5";
+            var testString = new SqlConnectionStringBuilder { DataSource = serverName, InitialCatalog = databaseName, PersistSecurityInfo = true, UserID = username, Password = password, ConnectTimeout = 5 }.ConnectionString;
             var sw = new Stopwatch();
             var connectSuccess = false;
             // Opening on a separate thread lets the caller stop waiting at two seconds instead of
