@@ -279,7 +279,8 @@ namespace School.Add_ons {
             };
 
             if (dialog.ShowDialog() != DialogResult.OK) return;
-            var photo = new System.Drawing.Bitmap(dialog.FileName);
+            // The file's bytes, so the file is not held open while the photo is shown.
+            var photo = System.IO.File.ReadAllBytes(dialog.FileName);
             picBoxStudPhoto.EditValue = photo;
             btnRemovePhoto.Enabled = true;
         }
@@ -303,7 +304,7 @@ namespace School.Add_ons {
             // 200 view as the box displays it.
             if (image.Size == new System.Drawing.Size(200, 200))
                 return image.ToByteArray(ImageFormat.Png);
-            var bmp = new System.Drawing.Bitmap(picBoxStudPhoto.Width, picBoxStudPhoto.Height,
+            using var bmp = new System.Drawing.Bitmap(picBoxStudPhoto.Width, picBoxStudPhoto.Height,
                 System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             // Sets 72 dpi on the rendered bitmap so the saved image carries a fixed resolution
             // whatever the screen uses.
@@ -534,6 +535,8 @@ namespace School.Add_ons {
             //Load Student
             var model = Student.Get(studId);
             if (model == null) return;
+            // Starts from a reset form, so no check, lock or placement of a student loaded before stays.
+            ResetForm();
             txtStudId.EditValue = model.StudId;
             txtStudId.Tag = model.StudId;
             txtName.Text = model.StudName;

@@ -151,6 +151,46 @@ namespace School.Tests
             }
         }
 
+        // Admission: a student loaded after another shows its own guardian and placement, none of the one before.
+        static void Load(Form form, string name) =>
+            Ui.Answer(() => Click(form, "btnSearch"), (Action<Form>)(f => { Type(f, "txtSearch", name); Click(f, "btnSearch"); Click(f, "btnSelect"); }));
+
+        [Fact]
+        public void EachLoadedStudentShowsItsOwnGuardianAndPlacement()
+        {
+            Connection.ExecuteSql("UPDATE [School.Admission] SET [Status] = 3 WHERE SessionId = 1 AND StudId = 1004");
+            Behind.Execute("INSERT INTO [School.Student] (StudId, StudName, Gender, BloodGroup, Religion, Mobile, PresentAddress, PermanentAddress, FatherName, " +
+                "FatherMobile, MotherName, MotherMobile, GuardianName, GuardianMobile, Relationship, Photo) VALUES (1900, @n, 3, 1, 1, @m, @a, @a, @f, @m, @o, @m, @g, @m, 5, '')",
+                new { n = "Mahin Chowdhury", m = "01711000090", a = "Sylhet", f = "Jahid Chowdhury", o = "Ruma Chowdhury", g = "Faruk Chowdhury" });
+            try
+            {
+                var form = Open<XtraFrmAdmissionNext>("Admission");
+                Load(form, "Priya");
+                Load(form, "Arif");
+                Assert.True(Ui.Run(() => Behind.Get<LookUpEdit>(form, "lupClass").Enabled && Behind.Get<LookUpEdit>(form, "lupSection").Enabled));
+                Load(form, "Mahin");
+                var dialogs = Ui.Answer(() =>
+                {
+                    Assert.False(Behind.Get<CheckEdit>(form, "chkFatherGuardian").Checked);
+                    Assert.True(Behind.Get<LookUpEdit>(form, "lupRelationship").Enabled && !Behind.Get<TextEdit>(form, "txtGuardianName").ReadOnly);
+                    Assert.Equal(("", 1), (Behind.Get<TextEdit>(form, "txtRoll").Text.Trim(), Value(form, "lupClass")));
+                    Type(form, "txtFatherName", "Jahid Ahmed Chowdhury");
+                    Assert.Equal("Faruk Chowdhury", Behind.Get<TextEdit>(form, "txtGuardianName").Text);
+                    Click(form, "btnSave");
+                }, DialogResult.OK);
+                Assert.EndsWith("Updated successfully.", dialogs.Single().Text);
+                Assert.Equal(("Faruk Chowdhury", 5), Behind.Query<(string, int)>("SELECT GuardianName, Relationship FROM [School.Student] WHERE StudId = 1900").Single());
+                var admission = Behind.Query<AdmissionModel>("SELECT * FROM [School.Admission] WHERE SessionId = 1 AND StudId = 1900").Single();
+                Assert.Equal((1, 0, 0), (admission.ClassId, admission.Roll, admission.Waiver));
+            }
+            finally
+            {
+                Connection.ExecuteSql("UPDATE [School.Admission] SET [Status] = 1 WHERE SessionId = 1 AND StudId = 1004");
+                Connection.ExecuteSql("DELETE FROM [School.Admission] WHERE StudId = 1900");
+                Connection.ExecuteSql("DELETE FROM [School.Student] WHERE StudId = 1900");
+            }
+        }
+
         [Fact]
         public void SectionChangerMovesTheCheckedStudents()
         {
