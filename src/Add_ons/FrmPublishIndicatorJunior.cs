@@ -218,12 +218,13 @@ namespace School.Add_ons
                     progressBarControl1.Position = i;
                 }
                 i++;
-                // Cancellation is checked only after a student is finished, so a cancel returns
-                // before Publish and leaves the published results untouched.
+                // Cancellation is checked after each student, so a cancel returns before Publish,
+                // leaves the published results untouched and closes the form.
                 if (bgWorker.CancellationPending)
                 {
                     e.Cancel = true;
                     bgWorker.ReportProgress(0);
+                    this.Invoke(new Action(() => this.Close()));
                     return;
                 }
             }
@@ -233,13 +234,15 @@ namespace School.Add_ons
             var highestMarks = results.Max(x => x.ObtainedMarks);
             var totalMarks = results.Max(x => x.TotalMarks);
             var mer = UpdateMerit(results, highestMarks, totalMarks);
-            // Success remains false when Publish rolls back, yet the form still closes below, so
-            // callers must check Success instead of relying on the dialog closing.
-            if (Publish(SessionId, ClassId, GroupId, ExamId, mer))
+            // Success remains false when a cancel rolls Publish back, yet the form still closes
+            // below, so callers must check Success instead of relying on the dialog closing.
+            if (Publish(SessionId, ClassId, GroupId, ExamId, mer, () => bgWorker.CancellationPending))
             {
                 bgWorker.ReportProgress(100);
                 Success = true;
             }
+            else
+                e.Cancel = true;
             // The form is closed from the worker thread by marshalling onto the UI thread; calling
             // Close directly from the worker would cross threads.
             if (this.InvokeRequired == true)
@@ -300,9 +303,9 @@ namespace School.Add_ons
         /// <summary>
         /// Replaces every result row for this session, class, group and exam. The delete and all
         /// inserts share one transaction, so any failure rolls back to the previous results and
-        /// returns false.
+        /// is thrown on; a cancel found before the commit rolls back and returns false.
         /// </summary>
-        public static bool Publish(int sessionId, int classId, int groupId, int examId, IEnumerable<FinalResultViewModel> results)
+        public static bool Publish(int sessionId, int classId, int groupId, int examId, IEnumerable<FinalResultViewModel> results, Func<bool> cancelled)
         {
             using (var con = new SqlConnection(Connection.ConnectionString()))
             {
@@ -349,15 +352,19 @@ namespace School.Add_ons
                             }
                         }
 
+                        if (cancelled())
+                        {
+                            tran.Rollback();
+                            return false;
+                        }
                         tran.Commit();
                         return true;
                     }
                     catch (Exception)
                     {
-                        // Swallows the exception and reports failure only through the false return
-                        // value.
+                        // Rolls back and passes the exception on, so the worker reports the error.
                         tran.Rollback();
-                        return false;
+                        throw;
                     }
                 }
             }
@@ -365,11 +372,12 @@ namespace School.Add_ons
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // CancelAsync only sets a flag, and the worker notices it after the current student.
-            // Close then runs right away, while the worker may still be busy.
+            // CancelAsync only sets a flag; the worker notices it after the current student or
+            // before publishing commits, and closes the form itself.
             if (bgWorker.IsBusy)
                 bgWorker.CancelAsync();
-            this.Close();
+            else
+                this.Close();
         }
     }
 }

@@ -1,11 +1,15 @@
+extern alias school;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using School.Add_ons;
+using School.Libs.Dapper;
 using School.ViewModels;
+using Dapper;
 using Xunit;
+using SqlConnection = school::System.Data.SqlClient.SqlConnection;
 
 namespace School.Tests
 {
@@ -58,6 +62,30 @@ namespace School.Tests
             Assert.True(Ui.Pump(() => status.Text == "Process was cancelled"), status.Text);
             Assert.False(form.Success);
             Assert.Equal(before, Published(1));
+        }
+
+        [Fact]
+        public void CancelWhilePublishingKeepsTheResultsAsTheyWere()
+        {
+            var (form, status, _) = Publisher(1, 3);
+            using (var con = new SqlConnection(Connection.ConnectionString()))
+            {
+                con.Open();
+                // Held by another user until the cancel: the publishing waits on it, past the last student.
+                var tran = con.BeginTransaction();
+                con.Execute("DELETE FROM [School.Result] WHERE SessionId = 1 AND ClassId = 1 AND GroupId = 1 AND ExamId = 1", null, tran);
+                con.Execute("INSERT INTO [School.Result] (SessionId, ClassId, GroupId, ExamId, StudId, TotalMarks, ObtainedMarks, HighestMarks, Gpa, " +
+                    "LetterGrade, Merit, MeritPos, Remarks, Credits) VALUES (1, 1, 1, 1, 2001, 1, 1, 0, 0, 'X', '', 9, '', 0)", null, tran);
+                Ui.Answer(10000, () => form.ShowDialog(), (Action<Form>)(f =>
+                {
+                    Ui.Pump(() => Behind.Query<int>("SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE COMMAND = 'Query' AND INFO LIKE 'DELETE%Result%'")[0] > 0);
+                    Behind.Get<SimpleButton>(form, "btnCancel").PerformClick();
+                    tran.Commit();
+                }));
+            }
+            Assert.True(Ui.Pump(() => status.Text == "Process was cancelled"), status.Text);
+            Assert.False(form.Success);
+            Assert.Equal(new[] { "2001 1/1 X #9" }, Published(1));
         }
     }
 }
