@@ -21,8 +21,8 @@ namespace School.Utilities
         }
 
         /// <summary>
-        /// Splits on the decimal point: the whole part goes to currency and the digits after the
-        /// point go to paise as an integer.
+        /// Splits on the decimal point: the whole part goes to currency and the first two digits
+        /// after the point, padded with zero, go to paise, so ".5" is fifty paise.
         /// </summary>
         private static string Translate(string amount, string currencyText, string pointText)
         {
@@ -35,7 +35,7 @@ namespace School.Utilities
             {
                 string[] parts = amount.Split('.');
                 currency = parts[0].ToInt32();
-                paise = parts[1].ToInt32();
+                paise = parts[1].PadRight(2, '0').Substring(0, 2).ToInt32();
             }
             else
             {
@@ -43,14 +43,14 @@ namespace School.Utilities
             }
 
             // When paise is present, only pointText ends the phrase and currencyText is not added.
-            if (paise > 0) result = ToText(currency) + " and " + ToText(paise) + " " + pointText;
-            else if (currency > 0) result = ToText(currency) + " " + currencyText;
+            if (paise > 0) result = (currency != 0 ? ToText(Math.Abs(currency)) + " and " : "") + ToText(paise) + " " + pointText;
+            else if (currency != 0) result = ToText(Math.Abs(currency)) + " " + currencyText;
 
-            // Zero is checked after the text is built, so any zero whole part returns this fixed
+            // Zero is checked after the text is built, so an amount of nothing returns this fixed
             // text.
-            if (currency == 0) return "(Zero) " + currencyText;
+            if (currency == 0 && paise == 0) return "(Zero) " + currencyText;
 
-            if (currency < 0) result = "(Negative) " + result;
+            if (amount.StartsWith("-")) result = "(Negative) " + result;
 
             // Collapses the doubled spaces left by empty table entries and trailing spaces, as in
             // "Twenty " plus "".

@@ -138,9 +138,22 @@ namespace School.Tests
             Assert.Contains("CollectionLineName: Tuition Fee  Amount: 1500", receipt);
             Assert.Contains("CollectionLineName: Exam Fee  Amount: 500", receipt);
 
+            // Half a Taka is written as its Paisa.
+            var first = Printed().Single();
+            Behind.Execute("UPDATE Edu.[Receipt] SET NetTotal = @NetTotal WHERE ReceiptId = 1", new { NetTotal = 0.50m });
+            try
+            {
+                Assert.Empty(Ui.Answer(() => Utils.PrintReceipt(1)));
+                Assert.Contains("(InWord: Fifty Paisa)", File.ReadAllText(Printed().Except(new[] { first }).Single()));
+            }
+            finally
+            {
+                Behind.Execute("UPDATE Edu.[Receipt] SET NetTotal = @NetTotal WHERE ReceiptId = 1", new { NetTotal = 2000m });
+            }
+
             Settings.ReceiptPrinter = "Counter Printer";
             Assert.Equal("Counter Printer printer not connected", Ui.Answer(() => Utils.PrintReceipt(1), DialogResult.OK).Single().Text);
-            Assert.Single(Printed());
+            Assert.Equal(2, Printed().Length);
         }
     }
 }
