@@ -570,8 +570,7 @@ namespace School.Utilities
             var count = 0;
             bool success = false;
 	
-            // Runs up to three times and swallows every exception; after three failures default(T)
-            // is returned with no sign of failure.
+            // Runs up to three times; the third failure's exception goes on to the caller.
             do
             {
                 try
@@ -582,6 +581,7 @@ namespace School.Utilities
                 catch (Exception)
                 {
                     count += 1;
+                    if (count == 3) throw;
                 }
             } 
             while (count < 3 && !success);
@@ -594,8 +594,7 @@ namespace School.Utilities
             var count = 0;
             bool success = false;
 	
-            // Three failed attempts end silently; the caller cannot tell that the action never
-            // finished.
+            // After three failed attempts the last exception goes on to the caller.
             do
             {
                 try
@@ -606,6 +605,7 @@ namespace School.Utilities
                 catch (Exception )
                 {
                     count += 1;
+                    if (count == 3) throw;
                 }
             } 
             while (count < 3 && !success);
@@ -697,7 +697,7 @@ namespace School.Utilities
             if (convertedInput != 0) return convertedInput;
             try
             {
-                convertedInput = Convert.ToDouble(input).ToInt32();
+                convertedInput = checked((int)Convert.ToDouble(input));
             }
             catch
             { }

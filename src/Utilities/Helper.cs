@@ -180,6 +180,7 @@ namespace School.Utilities
                 catch (Exception)
                 {
                     retryAttempt++;
+                    if (retryAttempt == 3) throw;
                 }
             }
             while (retryAttempt < 3 && !success);
@@ -202,6 +203,7 @@ namespace School.Utilities
                 catch (Exception)
                 {
                     retryAttempt++;
+                    if (retryAttempt == 3) throw;
                 }
             }
             while (retryAttempt < 3 && !success);
