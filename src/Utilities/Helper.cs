@@ -101,6 +101,9 @@ namespace School.Utilities
                 {
                     string mark = row[column].ToString();
                 
+                    if (newTable.Columns.Contains(mark))
+                        continue;
+
                     newTable.Columns.Add(mark, typeof(string));
                 }
             }
