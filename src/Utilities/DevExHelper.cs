@@ -96,9 +96,8 @@ namespace School.Utilities
         /// </summary>
         public static void DirectPrint(string printerName, XtraReport report)
         {
-            ReportPrintTool pt = new ReportPrintTool(report);
-
-            pt.Print(printerName);
+            using (ReportPrintTool pt = new ReportPrintTool(report))
+                pt.Print(printerName);
         }
 
         /// <summary>

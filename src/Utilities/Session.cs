@@ -30,7 +30,7 @@ namespace School.Utilities
 
             content = StringCry.Decrypt(content, Salt);
 
-            string[] sessionSettings = content.Split('+');
+            string[] sessionSettings = content.Split(new[] { '+' }, 3);
 
             if (sessionSettings.Length != 3) return null;
 

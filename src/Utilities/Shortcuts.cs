@@ -29,7 +29,7 @@ namespace School.Utilities
             if (_keys[_currentIndex] == e.KeyCode)
                 _currentIndex++;
             else
-                _currentIndex = 0; // restart if sequence is broken
+                _currentIndex = _keys[0] == e.KeyCode ? 1 : 0; // restart if sequence is broken
 
             if (_currentIndex + 1 <= _keys.Count) return false;
 
