@@ -101,6 +101,9 @@ namespace School.Utilities
                 {
                     string mark = row[column].ToString();
                 
+                    if (newTable.Columns.Contains(mark))
+                        continue;
+
                     newTable.Columns.Add(mark, typeof(string));
                 }
             }
@@ -180,6 +183,7 @@ namespace School.Utilities
                 catch (Exception)
                 {
                     retryAttempt++;
+                    if (retryAttempt == 3) throw;
                 }
             }
             while (retryAttempt < 3 && !success);
@@ -202,6 +206,7 @@ namespace School.Utilities
                 catch (Exception)
                 {
                     retryAttempt++;
+                    if (retryAttempt == 3) throw;
                 }
             }
             while (retryAttempt < 3 && !success);
