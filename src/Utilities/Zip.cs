@@ -7,12 +7,11 @@ namespace School.Utilities
     /// </summary>
     internal class Zip
     {
-        public void Upzip(string zipFile, string targetDirectory, bool overwrite)
+        public void Unzip(string zipFile, string targetDirectory, bool overwrite)
         {
-            Ionic.Zip.ZipFile obj = default(Ionic.Zip.ZipFile);
-            using (obj = Ionic.Zip.ZipFile.Read(zipFile))
+            using (ZipFile zip = ZipFile.Read(zipFile))
             {
-                foreach (ZipEntry zfile in obj)
+                foreach (ZipEntry zfile in zip)
                 {
                     // Without overwrite, the library's default action throws when an entry's file
                     // already exists, so extraction stops partway.

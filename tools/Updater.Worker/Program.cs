@@ -20,7 +20,7 @@ namespace School.Updater.Worker
             AppDomain.CurrentDomain.AssemblyResolve += (s, e) => Assembly.LoadFrom(Path.Combine(folder, new AssemblyName(e.Name).Name + ".dll"));
 
             WaitForProgram(Path.GetFileNameWithoutExtension(args[2]));
-            new Zip().Upzip(args[0], folder, true);
+            new Zip().Unzip(args[0], folder, true);
             File.Copy(args[1], executable, true);
 
             Process.Start(new ProcessStartInfo(executable) { WorkingDirectory = folder });
