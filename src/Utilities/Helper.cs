@@ -25,20 +25,20 @@ namespace School.Utilities
 
         public static string Ordinal(int number)
         {
-            string suffix = number.ToString();
+            string numberText = number.ToString();
             number %= 100;
 
             if (number >= 11 && number <= 13)
-                return suffix + "th";
+                return numberText + "th";
 
             switch (number % 10)
             {
-                case 1: return suffix + "st";
-                case 2: return suffix + "nd";
-                case 3: return suffix + "rd";
+                case 1: return numberText + "st";
+                case 2: return numberText + "nd";
+                case 3: return numberText + "rd";
             }
 
-            return suffix + "th";
+            return numberText + "th";
         }
 
         public static int GetMonthDifference(DateTime startDate, DateTime endDate)
