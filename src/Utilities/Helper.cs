@@ -162,8 +162,7 @@ namespace School.Utilities
         
         public static string PercentString(decimal percent)
         {
-            string value = ((percent % 1) == 0 ? percent.ToInt32().ToString() : percent.ToString("F"));
-            return value;
+            return (percent % 1) == 0 ? percent.ToInt32().ToString() : percent.ToString("F");
         }
 
         public static T WithRetry<T>(Func<T> action)
@@ -246,8 +245,7 @@ namespace School.Utilities
 
         public static decimal GetPercentAmount(decimal amount, decimal percent)
         {
-            decimal val = ((amount * percent) / 100);
-            return val;
+            return (amount * percent) / 100;
         }
 
         public static void RestrictFinancialYearDate(DevExpress.XtraEditors.DateEdit dtp)

@@ -6,16 +6,14 @@ namespace School.Utilities
         {
             if (amount == 0 || inputAmount == 0) return 0.00M;
             
-            decimal prc = (inputAmount / amount) * 100;
-            return prc;
+            return (inputAmount / amount) * 100;
         }
 
         public static decimal GetAmount(decimal amount, decimal percent)
         {
             if (amount == 0 || percent == 0) return 0.00M;
 
-            decimal amt = ((amount * percent) / 100);
-            return amt;
+            return (amount * percent) / 100;
         }
     }
 }
