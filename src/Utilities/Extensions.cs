@@ -151,9 +151,7 @@ namespace School.Utilities
             {
                 rootDirectory += "..\\";
             }
-            string output = Path.GetFullPath(Path.Combine(inputPath, rootDirectory));
-            
-            return output;
+            return Path.GetFullPath(Path.Combine(inputPath, rootDirectory));
         }
 
         //encrypt string using salt
@@ -191,9 +189,8 @@ namespace School.Utilities
             var bytes = Array.ConvertAll(decryptArray, (s => Convert.ToByte(byte.Parse(s, System.Globalization.NumberStyles.HexNumber))));
 
             var decryptedBytes = rsa.Decrypt(bytes, true);
-            var decryptedValue = Encoding.UTF8.GetString(decryptedBytes);
 
-            return decryptedValue;
+            return Encoding.UTF8.GetString(decryptedBytes);
         }
 
         //separate camel case
@@ -480,9 +477,7 @@ namespace School.Utilities
             MemoryStream mStream = new MemoryStream(byteArray);
             // The stream is left open because GDI+ needs it for the life of the Image; invalid
             // bytes throw ArgumentException.
-            Image img = Image.FromStream(mStream);
-            
-            return img;
+            return Image.FromStream(mStream);
         }
         
         public static byte[] ToByteArray(this object image)
@@ -502,9 +497,7 @@ namespace School.Utilities
             if (byteArray.Length == 0) return null;
             
             var mStream = new MemoryStream(byteArray);
-            var img = Image.FromStream(mStream);
-            
-            return img;
+            return Image.FromStream(mStream);
         }
 
         public static DateTime ToDate2(this object input)
@@ -548,8 +541,7 @@ namespace School.Utilities
         public static decimal Sum(this DataTable dataT, string columnToSum)
         {
             // Rows whose value is null or not numeric add 0.
-            var sum = dataT.Rows.Cast<DataRow>().Sum(x => x[columnToSum].ToDecimal());
-            return sum;
+            return dataT.Rows.Cast<DataRow>().Sum(x => x[columnToSum].ToDecimal());
         }
 
         //convert dataTable row using generic funtion
