@@ -42,9 +42,7 @@ namespace School.Utilities
             {
                 if (_conditionalAction != null)
                 {
-                    bool conditionalActionArgument = _conditionalAction.Invoke();
-
-                    if (conditionalActionArgument) _action.Invoke();
+                    if (_conditionalAction.Invoke()) _action.Invoke();
                 }
                 else
                 {
