@@ -61,15 +61,15 @@ namespace School.Utilities
         /// Works from the largest group down and recurses on the remainder, so 1234 gives "One
         /// Thousand Two Hundred Thirty Four".
         /// </summary>
-        private static string ToText(int currency)
+        private static string ToText(int number)
         {
-            string[] unitOne = 
+            string[] units = 
             {
                 "", "One", "Two", "Three", "Four", "Five", "Six ", "Seven", "Eight", "Nine",
                 "Ten", "Eleven", "Twelve ", "Thirteen", "Fourteen", "Fifteen", "Sixteen ", "Seventeen", "Eighteen ", "Nineteen "
             };
 
-            string[] unitTwo =
+            string[] tens =
             {
                 "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty",
                 "Seventy", "Eighty", "Ninety"
@@ -79,15 +79,15 @@ namespace School.Utilities
 
             // Zero matches no range and yields an empty string, which lets a remainder like 1000 %
             // 1000 add nothing.
-            if (currency >= 1 && currency < 20) result += unitOne[currency];
-            if (currency >= 20 && currency <= 99) result += unitTwo[currency / 10] + " " + unitOne[currency % 10];
-            if (currency >= 100 && currency <= 999) result += ToText(currency / 100) + " Hundred " + ToText(currency % 100);
-            if (currency >= 1000 && currency <= 99999) result += ToText(currency / 1000) + " Thousand " + ToText(currency % 1000);
+            if (number >= 1 && number < 20) result += units[number];
+            if (number >= 20 && number <= 99) result += tens[number / 10] + " " + units[number % 10];
+            if (number >= 100 && number <= 999) result += ToText(number / 100) + " Hundred " + ToText(number % 100);
+            if (number >= 1000 && number <= 99999) result += ToText(number / 1000) + " Thousand " + ToText(number % 1000);
             // A Lac is 100000, so 250000 gives "Two Lac Fifty Thousand".
-            if (currency >= 100000 && currency <= 9999999) result += ToText(currency / 100000) + " Lac " + ToText(currency % 100000);
+            if (number >= 100000 && number <= 9999999) result += ToText(number / 100000) + " Lac " + ToText(number % 100000);
             // A Crore is 10000000; the quotient recurses, so large counts of Crore are written in
             // words too.
-            if (currency >= 10000000) result += ToText(currency / 10000000) + " Crore " + ToText(currency % 10000000);
+            if (number >= 10000000) result += ToText(number / 10000000) + " Crore " + ToText(number % 10000000);
 
             return result;
         }
