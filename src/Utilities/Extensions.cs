@@ -461,7 +461,7 @@ namespace School.Utilities
             return input + Environment.NewLine;
         }
         
-        public static byte[] ToByteArray2(Image image)
+        public static byte[] ToPngByteArray(Image image)
         {
             // Null gives an empty array; the image is always stored as PNG, whatever its source
             // format.
