@@ -25,20 +25,20 @@ namespace School.Utilities
 
         public static string Ordinal(int number)
         {
-            string suffix = number.ToString();
+            string numberText = number.ToString();
             number %= 100;
 
             if (number >= 11 && number <= 13)
-                return suffix + "th";
+                return numberText + "th";
 
             switch (number % 10)
             {
-                case 1: return suffix + "st";
-                case 2: return suffix + "nd";
-                case 3: return suffix + "rd";
+                case 1: return numberText + "st";
+                case 2: return numberText + "nd";
+                case 3: return numberText + "rd";
             }
 
-            return suffix + "th";
+            return numberText + "th";
         }
 
         public static int GetMonthDifference(DateTime startDate, DateTime endDate)
@@ -162,8 +162,7 @@ namespace School.Utilities
         
         public static string PercentString(decimal percent)
         {
-            string value = ((percent % 1) == 0 ? percent.ToInt32().ToString() : percent.ToString("F"));
-            return value;
+            return (percent % 1) == 0 ? percent.ToInt32().ToString() : percent.ToString("F");
         }
 
         public static T WithRetry<T>(Func<T> action)
@@ -246,8 +245,7 @@ namespace School.Utilities
 
         public static decimal GetPercentAmount(decimal amount, decimal percent)
         {
-            decimal val = ((amount * percent) / 100);
-            return val;
+            return (amount * percent) / 100;
         }
 
         public static void RestrictFinancialYearDate(DevExpress.XtraEditors.DateEdit dtp)
