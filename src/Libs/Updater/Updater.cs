@@ -90,9 +90,9 @@ namespace School.Libs.Updater
         private void DownloadUpdate(UpdateChecker updateChecker)
         {
             XtraFrmDownload updateExecutableFiles = new XtraFrmDownload(updateChecker.ExecutableUri, this._context.Icon);
-            DialogResult dialog1 = updateExecutableFiles.ShowDialog(this._context);
+            DialogResult executableResult = updateExecutableFiles.ShowDialog(this._context);
 
-            if (dialog1 == DialogResult.Abort)
+            if (executableResult == DialogResult.Abort)
             {
                 if (this.UpdateCancelled != null)
                     this.UpdateCancelled(null, EventArgs.Empty);
@@ -104,9 +104,9 @@ namespace School.Libs.Updater
             else
             {
                 XtraFrmDownload updateFiles = new XtraFrmDownload(updateChecker.UpdateFilesUri, this._context.Icon);
-                DialogResult dialog2 = updateFiles.ShowDialog(this._context);
+                DialogResult updateFilesResult = updateFiles.ShowDialog(this._context);
 
-                if (dialog2 == DialogResult.Abort)
+                if (updateFilesResult == DialogResult.Abort)
                 {
                     if (this.UpdateCancelled != null)
                         this.UpdateCancelled(null, EventArgs.Empty);
@@ -118,9 +118,9 @@ namespace School.Libs.Updater
                 else
                 {
                     XtraFrmDownload updateWorker = new XtraFrmDownload(updateChecker.UpdateWorker, this._context.Icon);
-                    DialogResult dialog3 = updateWorker.ShowDialog(this._context);
+                    DialogResult updateWorkerResult = updateWorker.ShowDialog(this._context);
 
-                    if (dialog3 == DialogResult.Abort)
+                    if (updateWorkerResult == DialogResult.Abort)
                     {
                         if (this.UpdateCancelled != null)
                             this.UpdateCancelled(null, EventArgs.Empty);
@@ -135,7 +135,7 @@ namespace School.Libs.Updater
                         using (WebClient client = new WebClient())
                             query = client.DownloadString(updateChecker.QueryUri);
 
-                        if (dialog1 == DialogResult.OK && dialog2 == DialogResult.OK && dialog3 == DialogResult.OK)
+                        if (executableResult == DialogResult.OK && updateFilesResult == DialogResult.OK && updateWorkerResult == DialogResult.OK)
                         {
                             // Exit if SQL update fails
                             if (!ExecuteQuery(query))
