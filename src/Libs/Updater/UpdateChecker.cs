@@ -71,9 +71,7 @@ namespace School.Libs.Updater
                 Uri updateFilesUri = new Uri(node["UpdateFilesUri"].InnerText);
                 Uri updateWorkerUri = new Uri(node["UpdateWorkerUri"].InnerText);
 
-                UpdateChecker updateChecker = new UpdateChecker(version, execuatableUri, execuatableName, description, queryUri, updateFilesUri, updateWorkerUri);
-
-                return updateChecker;
+                return new UpdateChecker(version, execuatableUri, execuatableName, description, queryUri, updateFilesUri, updateWorkerUri);
             }
             catch
             {

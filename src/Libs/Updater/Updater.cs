@@ -214,9 +214,7 @@ namespace School.Libs.Updater
 
             if (!connected) return false;
 
-            bool updated = sqlS.Update(sql);
-
-            return updated; 
+            return sqlS.Update(sql);
         }
 
         #endregion
