@@ -171,9 +171,7 @@ namespace School.Libs.ReportTool
             var evaluated = number.ToInt32();
             // Expects a single digit from 0 to 9, which is all GetPoint passes for a positive
             // fraction.
-            var returnValue = textArray[evaluated];
-
-            return returnValue;
+            return textArray[evaluated];
         }
     }
 }
