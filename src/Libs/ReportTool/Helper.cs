@@ -51,11 +51,11 @@ namespace School.Libs.ReportTool
             {
                 // Reached for a zero or negative whole amount with no fraction. The words come
                 // from the absolute value, and the sign is prepended below.
-                var takaToInt = Math.Abs(taka);
+                var absoluteTaka = Math.Abs(taka);
                 if (point > 0)
-                    returnValue = MakeWords(takaToInt) + " point " + GetPoint(fraction) + " " + endTagPoint;
-                else if (takaToInt > 0)
-                    returnValue = MakeWords(takaToInt) + " " + endTagCurrency;
+                    returnValue = MakeWords(absoluteTaka) + " point " + GetPoint(fraction) + " " + endTagPoint;
+                else if (absoluteTaka > 0)
+                    returnValue = MakeWords(absoluteTaka) + " " + endTagCurrency;
             }
 
             if (taka == 0)
