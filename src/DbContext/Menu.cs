@@ -78,7 +78,7 @@ namespace School.DbContext
                     {
                         // Starts the keep-list from the incoming ids; items sent with a new-item
                         // id only join it through the id check in the loop.
-                        var deleteMenuIds = string.Join(",", menuItems.Select(i => i.MenuId).ToList());
+                        var keepMenuIds = string.Join(",", menuItems.Select(i => i.MenuId).ToList());
                         using (var cmd = new SqlCommand("school_usp_Menu_Save", connection))
                         {
                             cmd.CommandType = CommandType.StoredProcedure;
@@ -100,14 +100,14 @@ namespace School.DbContext
                                 // keep-list or the delete below would remove it at once.
                                 var id = (int)cmd.ExecuteScalar();
                                 if (id > item.MenuId)
-                                    deleteMenuIds += "," + id;
+                                    keepMenuIds += "," + id;
                             }
                         }
 
                         // With an empty list the keep-list is blank, NOT IN () is invalid SQL, the
                         // command throws and the transaction rolls back, so an empty save never
                         // clears the menu.
-                        var query = $"DELETE FROM [School.MenuItem] WHERE MenuId NOT IN ({deleteMenuIds})";
+                        var query = $"DELETE FROM [School.MenuItem] WHERE MenuId NOT IN ({keepMenuIds})";
                         using (var cmd = new SqlCommand(query, connection))
                         {
                             cmd.Transaction = transaction;
@@ -116,7 +116,7 @@ namespace School.DbContext
 
                         // Privileges are pruned with the same keep-list so no role keeps rights to
                         // a menu item just deleted.
-                        query = $"DELETE FROM [School.UserRolePrivilege] WHERE MenuId NOT IN ({deleteMenuIds})";
+                        query = $"DELETE FROM [School.UserRolePrivilege] WHERE MenuId NOT IN ({keepMenuIds})";
                         using (var cmd = new SqlCommand(query, connection))
                         {
                             cmd.Transaction = transaction;
