@@ -187,7 +187,7 @@ namespace School.DbContext
         /// </summary>
         public static bool GetPaymentStatus(int sessionId, int studentId, int feeId)
         {
-            var flag = true;
+            var isPaid = true;
             using (var conn = new SqlConnection(ConnectionString()))
             {
                 conn.Open();
@@ -197,26 +197,26 @@ namespace School.DbContext
                         "SELECT * FROM school_view_Fee_Due2 WHERE SessionId = @SessionId AND StudId =@StudId AND FeeId = @FeeId";
 
 
-                    using (var cmd2 = new SqlCommand(query, conn))
+                    using (var cmd = new SqlCommand(query, conn))
                     {
-                        cmd2.Parameters.AddWithValue("@SessionId", sessionId);
-                        cmd2.Parameters.AddWithValue("@StudId", studentId);
-                        cmd2.Parameters.AddWithValue("@FeeId", feeId);
+                        cmd.Parameters.AddWithValue("@SessionId", sessionId);
+                        cmd.Parameters.AddWithValue("@StudId", studentId);
+                        cmd.Parameters.AddWithValue("@FeeId", feeId);
 
-                        var dr = cmd2.ExecuteReader();
+                        var dr = cmd.ExecuteReader();
 
                         // Only whether a row exists matters; the column values are never read.
-                        if (dr.HasRows) flag = false;
+                        if (dr.HasRows) isPaid = false;
                     }
                     
                 }
                 catch
                 {
-                    flag = false;
+                    isPaid = false;
                 }
             }
 
-            return flag;
+            return isPaid;
         }
     }
 }

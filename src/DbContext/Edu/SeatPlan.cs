@@ -157,7 +157,7 @@ namespace School.DbContext.Edu
         /// </summary>
         public static bool GetPaymentStatus(int sessionId, int studentId, int feeId)
         {
-            bool due = true;
+            bool isPaid = true;
             using (SqlConnection con = new SqlConnection(ConnectionString()))
             {
                 con.Open();
@@ -172,15 +172,15 @@ namespace School.DbContext.Edu
                         SqlDataReader rdr = command.ExecuteReader();
                         // Only the presence of rows is checked; the values of the columns are not
                         // read.
-                        if (rdr.HasRows) due = false;
+                        if (rdr.HasRows) isPaid = false;
                     }
                 }
                 catch
                 {
-                    due = false;
+                    isPaid = false;
                 }
             }
-            return due;
+            return isPaid;
         }
        
     };
