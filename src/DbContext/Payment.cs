@@ -389,7 +389,7 @@ namespace School.DbContext
 
                         // The zero receipt marks those months as paid in the normal payment
                         // records, so the collection list stops offering them.
-                        var modReceipt2 = new
+                        var modZeroReceipt = new
                         {
                             student.PaymentDate,
                             student.SessionId,
@@ -402,7 +402,7 @@ namespace School.DbContext
                             NetTotal = 0M,
                             student.UserId
                         };
-                        var vatReceiptId = (int)connection.ExecuteScalar("school_usp_Payment_Receipt", modReceipt2,
+                        var zeroReceiptId = (int)connection.ExecuteScalar("school_usp_Payment_Receipt", modZeroReceipt,
                             transaction, commandType: CommandType.StoredProcedure);
 
                         foreach (var payment in payments)
@@ -418,7 +418,7 @@ namespace School.DbContext
                                 payment.ValidMonth,
                                 payment.PaymentDate,
                                 payment.UserId,
-                                ReceiptId = vatReceiptId
+                                ReceiptId = zeroReceiptId
                             };
                             connection.Execute("school_usp_Payment_Save", modFee, transaction,
                                 commandType: CommandType.StoredProcedure);
