@@ -22,8 +22,8 @@ namespace School.DbContext
             using (SqlConnection db = new SqlConnection(ConnectionString()))
             {
                 var sql = string.Format("SELECT * FROM [School.ExamMarks] WHERE SessionId ={0} AND ExamId ={1} AND StudId={2} AND SubjectId={3}", sessionId, examId, studId, subjectId);
-                var student = db.Query<MarksModel>(sql).ToList();
-                return student;
+                var marks = db.Query<MarksModel>(sql).ToList();
+                return marks;
             }
         }
 
@@ -35,8 +35,8 @@ namespace School.DbContext
             using (SqlConnection db = new SqlConnection(ConnectionString()))
             {
                 var sql = string.Format("SELECT * FROM [School.ExamMarks] WHERE SessionId ={0} AND ExamId ={1} AND ClassId={2} AND SubjectId={3}", sessionId, examId, classId,  subjectId);
-                var student = db.Query<MarksModel>(sql).ToList();
-                return student;
+                var marks = db.Query<MarksModel>(sql).ToList();
+                return marks;
             }
         }
 

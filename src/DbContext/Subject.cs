@@ -103,13 +103,13 @@ namespace School.DbContext
         {
             using (var cn = new SqlConnection(ConnectionString()))
             {
-                var needs = new
+                var parameters = new
                 {
                     ClassId = classId, 
                     GroupId = groupId
                 };
 
-                return cn.Query<SubjectViewModel>("school_usp_Subject_GetByGroup", needs, commandType:System.Data.CommandType.StoredProcedure).ToList();
+                return cn.Query<SubjectViewModel>("school_usp_Subject_GetByGroup", parameters, commandType:System.Data.CommandType.StoredProcedure).ToList();
             }
         }
 

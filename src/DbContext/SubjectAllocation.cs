@@ -24,16 +24,16 @@ namespace School.DbContext
                     try
                     {
                         const string delq = @"DELETE FROM [School.SubjectAllocation] WHERE ClassId={0} AND GroupId = {1}";
-                        var delqr = string.Format(delq, input.ClassId, input.GroupId);
-                        cn.Execute(delqr, transaction: tran);
+                        var query = string.Format(delq, input.ClassId, input.GroupId);
+                        cn.Execute(query, transaction: tran);
                         var q =
                             "INSERT INTO [School.SubjectAllocation] (ClassId, GroupId, SubjectId, FullMarks, Serial, SubjectCode) VALUES ({0},{1},{2},{3},{4},{5})";
                         // An empty Subjects list commits the delete alone, clearing the allocation
                         // for that class and group.
                         foreach (SubjectViewModel vm in input.Subjects)
                         {
-                            delqr = string.Format(q, input.ClassId, input.GroupId, vm.Id, vm.FullMarks, vm.Serial, vm.SubjectCode);
-                            cn.Execute(delqr, transaction: tran);
+                            query = string.Format(q, input.ClassId, input.GroupId, vm.Id, vm.FullMarks, vm.Serial, vm.SubjectCode);
+                            cn.Execute(query, transaction: tran);
                         }
                         tran.Commit();
                         return true;

@@ -64,8 +64,8 @@ namespace School.DbContext.App
                 // The positional arguments are parameters, transaction, buffered and command
                 // timeout. Buffered is true, so the rows are read before the connection is
                 // disposed.
-                List<TemplateModel> columns = cn.Query<TemplateModel>("usp_App_Template_Selected_In_Out_Get", null, null, true, null, CommandType.StoredProcedure).ToList();
-                return columns;
+                List<TemplateModel> templates = cn.Query<TemplateModel>("usp_App_Template_Selected_In_Out_Get", null, null, true, null, CommandType.StoredProcedure).ToList();
+                return templates;
             }
         }
         /// <summary>

@@ -203,8 +203,8 @@ namespace School.DbContext.Edu
                     ClassId = classId,
                     GroupId = groupId
                 };
-                var title = con.Query<CollectionLineViewModel>(sql, parameters, commandType: CommandType.StoredProcedure).ToList();
-                return title;
+                var collectionLines = con.Query<CollectionLineViewModel>(sql, parameters, commandType: CommandType.StoredProcedure).ToList();
+                return collectionLines;
             }
         }
 

@@ -236,12 +236,12 @@ namespace School.DbContext.Sec
         public static UserModel Login(String username, String password)
         { 
             object s = new {username, password};
-            var reader = Connection.ExecuteReader<UserModel>("usp_Sec_User_Login", s);
-            if (reader == null || reader.Count == 0)
+            var users = Connection.ExecuteReader<UserModel>("usp_Sec_User_Login", s);
+            if (users == null || users.Count == 0)
             {
                 return null;
             }
-            return reader.First();
+            return users.First();
 
         }
 
