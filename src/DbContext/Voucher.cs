@@ -18,15 +18,15 @@ namespace School.DbContext
         {
             using (var cn = new SqlConnection(ConnectionString()))
             {
-                const string query = "SELECT * FROM [School.TransType]";  
-                const string query2 = "SELECT * FROM [School.TransType] WHERE Tag=1";
-                string ret;
+                const string queryAll = "SELECT * FROM [School.TransType]";  
+                const string queryTagged = "SELECT * FROM [School.TransType] WHERE Tag=1";
+                string query;
                 if (all)
-                    ret = query;
+                    query = queryAll;
                 else
-                    ret = query2;
+                    query = queryTagged;
 
-                return cn.Query<VoucherModel>(ret).AsList();
+                return cn.Query<VoucherModel>(query).AsList();
             }
         }
 

@@ -78,15 +78,15 @@ namespace School.DbContext.Edu
                         // The first entry alone decides which slice is cleared, so every entry is
                         // expected to share its ExamId, ClassId, GroupId, SectionId and SubjectId.
                         // An empty list makes First throw, which the catch turns into false.
-                        var obj = marks.First();
-                        var prop = new { ExamId = obj.ExamId, ClassId = obj.ClassId, GroupId = obj.GroupId, SectionId = obj.SectionId, SubjectId = obj.SubjectId };
+                        var firstObj = marks.First();
+                        var prop = new { ExamId = firstObj.ExamId, ClassId = firstObj.ClassId, GroupId = firstObj.GroupId, SectionId = firstObj.SectionId, SubjectId = firstObj.SubjectId };
                         // Old marks are deleted before the inserts so that a resave does not
                         // duplicate rows; the shared transaction means a failed insert also undoes
                         // the delete.
                         con.Execute("usp_Edu_Marks_Delete", prop, transaction, commandType: CommandType.StoredProcedure);
                         foreach (var entry in marks)
                         {
-                            var prop1 = new {
+                            var entryProp = new {
                                 ExamId = entry.ExamId,
                                 ClassId = entry.ClassId,
                                 GroupId = entry.GroupId,
@@ -98,7 +98,7 @@ namespace School.DbContext.Edu
                                 PracticalMarks = entry.PracticalMarks,
                                 IsInput=entry.IsInput
                             };
-                            con.Execute("usp_Edu_Mark_Save", prop1, transaction, commandType: CommandType.StoredProcedure);
+                            con.Execute("usp_Edu_Mark_Save", entryProp, transaction, commandType: CommandType.StoredProcedure);
                         }
                         transaction.Commit();
                         return true;
