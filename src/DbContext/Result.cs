@@ -138,11 +138,10 @@ namespace School.DbContext
                         // The commit also applies the final clear, so the table is left empty.
                         trn.Commit();
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // On failure the work is rolled back and the error goes on to the caller,
                         // so a failure is not taken for having no results.
-                        string msg = ex.Message;
                         trn.Rollback();
                         throw;
                     }

@@ -530,9 +530,8 @@ namespace School.DbContext
                     return result;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 return 0;
             }
         }

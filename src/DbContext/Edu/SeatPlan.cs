@@ -102,9 +102,8 @@ namespace School.DbContext.Edu
                         transaction.Commit();
                         return true;
                     }
-                    catch(Exception ex)
+                    catch(Exception)
                     {
-                        var ex_msg = ex.Message;
                         transaction.Rollback();
                         return false;
                     }
