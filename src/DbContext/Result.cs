@@ -103,9 +103,9 @@ namespace School.DbContext
         /// Runs merit ranking in the database through the shared ResultProcessTemp table and
         /// returns the ranked rows.
         /// </summary>
-        internal static System.Collections.Generic.List<School.ViewModels.FinalResultViewModel> ProcessForMerit(System.Collections.Generic.List<School.ViewModels.FinalResultViewModel> results, int classId = 0)
+        internal static List<FinalResultViewModel> ProcessForMerit(List<FinalResultViewModel> results, int classId = 0)
         {
-            System.Collections.Generic.List<School.ViewModels.FinalResultViewModel> resultForPublish = new System.Collections.Generic.List<School.ViewModels.FinalResultViewModel>();
+            List<FinalResultViewModel> resultForPublish = new List<FinalResultViewModel>();
 
             using (IDbConnection con = new SqlConnection(Connection.ConnectionString()))
             {
@@ -128,9 +128,9 @@ namespace School.DbContext
 
                         // Process For Merit
                         if (classId == 7)
-                            resultForPublish = con.Query<School.ViewModels.FinalResultViewModel>("usp_Result_Process_Merit_Five", null, trn, true, null, System.Data.CommandType.StoredProcedure).ToList();
+                            resultForPublish = con.Query<FinalResultViewModel>("usp_Result_Process_Merit_Five", null, trn, true, null, System.Data.CommandType.StoredProcedure).ToList();
                         else
-                            resultForPublish = con.Query<School.ViewModels.FinalResultViewModel>("usp_Result_Process_Merit", null, trn, true, null, System.Data.CommandType.StoredProcedure).ToList();
+                            resultForPublish = con.Query<FinalResultViewModel>("usp_Result_Process_Merit", null, trn, true, null, System.Data.CommandType.StoredProcedure).ToList();
 
                         //Delete Result
                         con.Execute("DELETE FROM ResultProcessTemp", transaction: trn );
