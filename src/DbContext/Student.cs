@@ -96,7 +96,7 @@ namespace School.DbContext
 
                     // The return value is only filled in after ExecuteNonQuery has run, so it must
                     // be read after that call and never before it.
-                    int result = Extensions.ToInt32(roll.Value);
+                    int result = roll.Value.ToInt32();
                     return result;
                 }
             }

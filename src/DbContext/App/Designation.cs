@@ -33,8 +33,7 @@ namespace School.DbContext.App
                     p_designation_id = input.DesignationId,
                     p_name = input.Name
                 };
-                int rows = SqlMapper.Execute
-                  (cn, "usp_App_Designation_Save", p, commandType: CommandType.StoredProcedure);
+                int rows = cn.Execute("usp_App_Designation_Save", p, commandType: CommandType.StoredProcedure);
                 return rows > 0;
             }
         }

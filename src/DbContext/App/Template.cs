@@ -47,8 +47,7 @@ namespace School.DbContext.App
                 };
                 try
                 {
-                    SqlMapper.Execute
-                        (cn, "usp_App_Template_Save", d, commandType: CommandType.StoredProcedure);
+                    cn.Execute("usp_App_Template_Save", d, commandType: CommandType.StoredProcedure);
                     return true;
                 }
                 catch (Exception)
