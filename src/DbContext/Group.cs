@@ -40,18 +40,14 @@ namespace School.DbContext
             {
                 // StatusName is computed in SQL so the view shows text; any Status other than 1
                 // reads as Inactive.
-                return db.Query<GroupViewModel>("SELECT *, IIF(["
-                    + "Status"
-                    + "] = 1, 'Active','Inactive') AS StatusName FROM [School.Group]").ToList();
+                return db.Query<GroupViewModel>("SELECT *, IIF([Status] = 1, 'Active','Inactive') AS StatusName FROM [School.Group]").ToList();
             }
         }
        public static List<GroupViewModel> GetActive()
         {
             using (SqlConnection db = new SqlConnection(ConnectionString()))
             {
-                return db.Query<GroupViewModel>("SELECT *, IIF(["
-                    + "Status"
-                    + "] = 1, 'Active','Inactive') AS StatusName FROM [School.Group] WHERE [Status]=1").ToList();
+                return db.Query<GroupViewModel>("SELECT *, IIF([Status] = 1, 'Active','Inactive') AS StatusName FROM [School.Group] WHERE [Status]=1").ToList();
             }
         }
         /// <summary>
