@@ -24,8 +24,8 @@ namespace School.DbContext.Sec
         {
             using (var con = new SqlConnection(ConnectionString()))
             { 
-                const string users = "usp_Sec_User_List"; 
-                return con.Query<UserViewModel>(users, commandType: CommandType.StoredProcedure).ToList();
+                const string sql = "usp_Sec_User_List"; 
+                return con.Query<UserViewModel>(sql, commandType: CommandType.StoredProcedure).ToList();
             }
         }
         /// <summary>
