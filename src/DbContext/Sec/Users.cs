@@ -24,8 +24,8 @@ namespace School.DbContext.Sec
         {
             using (var con = new SqlConnection(ConnectionString()))
             { 
-                const string users = "usp_Sec_User_List"; 
-                return con.Query<UserViewModel>(users, commandType: CommandType.StoredProcedure).ToList();
+                const string sql = "usp_Sec_User_List"; 
+                return con.Query<UserViewModel>(sql, commandType: CommandType.StoredProcedure).ToList();
             }
         }
         /// <summary>
@@ -236,12 +236,12 @@ namespace School.DbContext.Sec
         public static UserModel Login(String username, String password)
         { 
             object s = new {username, password};
-            var reader = Connection.ExecuteReader<UserModel>("usp_Sec_User_Login", s);
-            if (reader == null || reader.Count == 0)
+            var users = Connection.ExecuteReader<UserModel>("usp_Sec_User_Login", s);
+            if (users == null || users.Count == 0)
             {
                 return null;
             }
-            return reader.First();
+            return users.First();
 
         }
 
