@@ -28,10 +28,10 @@ namespace School.Views.Hrm
             var view = (GridView)sender;
             // MousePosition is in screen coordinates; hit testing needs grid-client coordinates.
             var pt = view.GridControl.PointToClient(Control.MousePosition);
-            DockRowDoubleClick(view, pt);
+            DoRowDoubleClick(view, pt);
         }
 
-        private void DockRowDoubleClick(GridView view, System.Drawing.Point pt)
+        private void DoRowDoubleClick(GridView view, System.Drawing.Point pt)
         {
             var info = view.CalcHitInfo(pt);
             if (info.InRow || info.InRowCell)

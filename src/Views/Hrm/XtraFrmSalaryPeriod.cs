@@ -65,12 +65,12 @@ namespace School.Views.Hrm
 
         void OnViewSalaryPeriodDoubleClick(object sender, EventArgs e)
         {
-            GridView _view = (GridView)sender;
-            Point pt = _view.GridControl.PointToClient(Control.MousePosition);
-            DockRowDoubleClick(_view, pt);
+            GridView view = (GridView)sender;
+            Point pt = view.GridControl.PointToClient(Control.MousePosition);
+            DoRowDoubleClick(view, pt);
         }
 
-        void DockRowDoubleClick(GridView view, Point pt)
+        void DoRowDoubleClick(GridView view, Point pt)
         {
             GridHitInfo info = view.CalcHitInfo(pt);
 
