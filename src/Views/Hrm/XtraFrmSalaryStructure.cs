@@ -182,8 +182,8 @@ namespace School.Views.Hrm
             }
             var deductionHeads = grdViewDeduction.DataSource as List<SalaryHeadViewModel>;
             if (deductionHeads == null) return;
-            var totalPercent = excludedTotal + deductionHeads.Sum(d => d.Amount);
-            txtTotalGrossSalary.EditValue = totalPercent + e.NewValue.ToDecimal();
+            var total = excludedTotal + deductionHeads.Sum(d => d.Amount);
+            txtTotalGrossSalary.EditValue = total + e.NewValue.ToDecimal();
         }
 
         private void chkBySalaryPolicy_CheckedChanged(object sender, EventArgs e)
@@ -236,8 +236,7 @@ namespace School.Views.Hrm
                 }
             }
 
-            var totalPercent = additionHeads.Sum(a => a.Amount) + deductionHeads.Sum(d => d.Amount);
-            txtTotalGrossSalary.EditValue = totalPercent;
+            txtTotalGrossSalary.EditValue = additionHeads.Sum(a => a.Amount) + deductionHeads.Sum(d => d.Amount);
             // Amounts were changed in place on plain lists, which raise no change notifications,
             // so the grids must be told to redraw.
             grdCtrlAddition.RefreshDataSource();
@@ -262,10 +261,10 @@ namespace School.Views.Hrm
                 excludedTotal += rowData.Amount;
             }
 
-            var addiationHeads = grdViewAddition.DataSource as List<SalaryHeadViewModel>;
-            if (addiationHeads == null) return;
-            var totalPercent = excludedTotal + addiationHeads.Sum(d => d.Amount);
-            txtTotalGrossSalary.EditValue = totalPercent + e.NewValue.ToDecimal();
+            var additionHeads = grdViewAddition.DataSource as List<SalaryHeadViewModel>;
+            if (additionHeads == null) return;
+            var total = excludedTotal + additionHeads.Sum(d => d.Amount);
+            txtTotalGrossSalary.EditValue = total + e.NewValue.ToDecimal();
         }
 
         private void XtraFrmSalaryStructure_Load(object sender, EventArgs e)
