@@ -176,7 +176,7 @@ namespace School.Views.Hrm
             this.repAdditionAmountItemEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.repAdditionAmountItemEdit.Mask.UseMaskAsDisplayFormat = true;
             this.repAdditionAmountItemEdit.Name = "repAdditionAmountItemEdit";
-            this.repAdditionAmountItemEdit.EditValueChanged += new System.EventHandler(this.repPercentItemEdit_EditValueChanged);
+            this.repAdditionAmountItemEdit.EditValueChanged += new System.EventHandler(this.repAdditionAmountItemEdit_EditValueChanged);
             this.repAdditionAmountItemEdit.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.OnAdditionAmountEditValueChanging);
             // 
             // txtTotalGrossSalary

@@ -155,7 +155,7 @@ namespace School.Views.Hrm
             Clear();
         }
 
-        private void repPercentItemEdit_EditValueChanged(object sender, EventArgs e)
+        private void repAdditionAmountItemEdit_EditValueChanged(object sender, EventArgs e)
         {
 
         }
