@@ -19,7 +19,7 @@ namespace School.Views.Acc
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraGrid.GridControl grdCtrlLedger;
         private DevExpress.XtraGrid.Views.Grid.GridView grdViewLedger;
-        private DevExpress.XtraGrid.Columns.GridColumn colDesignation;
+        private DevExpress.XtraGrid.Columns.GridColumn colName;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.PanelControl pnlCenter;
         private DevExpress.XtraEditors.LookUpEdit lupParent;
@@ -282,7 +282,7 @@ namespace School.Views.Acc
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.grdCtrlLedger = new DevExpress.XtraGrid.GridControl();
             this.grdViewLedger = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.colDesignation = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.txtOpeningBalance = new DevExpress.XtraEditors.TextEdit();
@@ -374,7 +374,7 @@ namespace School.Views.Acc
             this.grdViewLedger.Appearance.Row.Font = new Font("Tahoma", 9.75F);
             this.grdViewLedger.Appearance.Row.Options.UseFont = true;
             this.grdViewLedger.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.colDesignation,
+            this.colName,
             this.gridColumn1});
             this.grdViewLedger.GridControl = this.grdCtrlLedger;
             this.grdViewLedger.Name = "grdViewLedger";
@@ -392,26 +392,26 @@ namespace School.Views.Acc
             this.grdViewLedger.OptionsView.ShowGroupExpandCollapseButtons = false;
             this.grdViewLedger.OptionsView.ShowGroupPanel = false;
             // 
-            // colDesignation
+            // colName
             // 
-            this.colDesignation.Caption = "Ledger";
-            this.colDesignation.FieldName = "Name";
-            this.colDesignation.Name = "colDesignation";
-            this.colDesignation.OptionsColumn.AllowEdit = false;
-            this.colDesignation.OptionsColumn.AllowFocus = false;
-            this.colDesignation.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
-            this.colDesignation.OptionsColumn.AllowMove = false;
-            this.colDesignation.OptionsColumn.AllowShowHide = false;
-            this.colDesignation.OptionsColumn.AllowSize = false;
-            this.colDesignation.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.colDesignation.OptionsColumn.FixedWidth = true;
-            this.colDesignation.OptionsColumn.ReadOnly = true;
-            this.colDesignation.OptionsColumn.TabStop = false;
-            this.colDesignation.OptionsFilter.AllowAutoFilter = false;
-            this.colDesignation.OptionsFilter.AllowFilter = false;
-            this.colDesignation.Visible = true;
-            this.colDesignation.VisibleIndex = 0;
-            this.colDesignation.Width = 356;
+            this.colName.Caption = "Ledger";
+            this.colName.FieldName = "Name";
+            this.colName.Name = "colName";
+            this.colName.OptionsColumn.AllowEdit = false;
+            this.colName.OptionsColumn.AllowFocus = false;
+            this.colName.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.colName.OptionsColumn.AllowMove = false;
+            this.colName.OptionsColumn.AllowShowHide = false;
+            this.colName.OptionsColumn.AllowSize = false;
+            this.colName.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colName.OptionsColumn.FixedWidth = true;
+            this.colName.OptionsColumn.ReadOnly = true;
+            this.colName.OptionsColumn.TabStop = false;
+            this.colName.OptionsFilter.AllowAutoFilter = false;
+            this.colName.OptionsFilter.AllowFilter = false;
+            this.colName.Visible = true;
+            this.colName.VisibleIndex = 0;
+            this.colName.Width = 356;
             // 
             // gridColumn1
             // 
