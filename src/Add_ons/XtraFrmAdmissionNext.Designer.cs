@@ -1056,7 +1056,7 @@ namespace School.Add_ons
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Admission";
-            this.Load += new System.EventHandler(this.XtraFrmEnrollment_Load);
+            this.Load += new System.EventHandler(this.XtraFrmAdmissionNext_Load);
             ((System.ComponentModel.ISupportInitialize)(this.chkSameAddress.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtStudId.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpDateOfBirth.Properties.CalendarTimeProperties)).EndInit();

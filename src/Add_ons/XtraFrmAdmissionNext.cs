@@ -65,7 +65,7 @@ namespace School.Add_ons {
             }
         }
 
-        private void XtraFrmEnrollment_Load(object sender, EventArgs e) {
+        private void XtraFrmAdmissionNext_Load(object sender, EventArgs e) {
             lblCaption.Text = Text;
             ResetForm();
         }
@@ -367,7 +367,7 @@ namespace School.Add_ons {
         private void btnSave_Click(object sender, EventArgs e) {
             var model = GetStudentModel();
             if (!IsValid(model)) return;
-            var model2 = GetAdmissionModel();
+            var admission = GetAdmissionModel();
 
             // In Save mode the id shown in the box is only a preview of the next id, so zero is
             // sent and SaveNext allocates the real one. The admission model still carries the id
@@ -375,7 +375,7 @@ namespace School.Add_ons {
             if (btnSave.Text.Equals("Save")) {
                 model.StudId = 0;
             }
-            var id = Student.SaveNext(model,model2);
+            var id = Student.SaveNext(model,admission);
             // A zero id from SaveNext is treated as failure. The form keeps its input so the user
             // can try again.
             if (id == 0) {
@@ -414,10 +414,10 @@ namespace School.Add_ons {
                 {"{SessionName}", item.SessionName}
             };
             StringBuilder stringBuilder = new StringBuilder(template.Content);
-            foreach (var item2 in dic) {
+            foreach (var placeholder in dic) {
                 // Each placeholder such as {StudName} is replaced everywhere in the template.
                 // Placeholders not in this dictionary stay as written.
-                stringBuilder.Replace(item2.Key, item2.Value);
+                stringBuilder.Replace(placeholder.Key, placeholder.Value);
             }
             return stringBuilder.ToString();
         }
