@@ -487,7 +487,7 @@ namespace School.Add_ons {
         }
 
         private StudentModel GetStudentModel() {
-            StudentModel model = new StudentModel {
+            return new StudentModel {
                 StudId = txtStudId.Text.ToInt32(),
                 StudName = txtName.Text,
                 StudNameBengali = txtNameBengali.Text,
@@ -512,7 +512,6 @@ namespace School.Add_ons {
                 Relationship = lupRelationship.EditValue.ToInt32(),
                 Photo = GetImageArray()
             };
-            return model;
         }
         private void btnClear_Click(object sender, EventArgs e) {
             ResetForm();
