@@ -233,10 +233,10 @@ namespace School.Add_ons
             // published.
             var highestMarks = results.Max(x => x.ObtainedMarks);
             var totalMarks = results.Max(x => x.TotalMarks);
-            var mer = UpdateMerit(results, highestMarks, totalMarks);
+            var meritResults = UpdateMerit(results, highestMarks, totalMarks);
             // Success remains false when a cancel rolls Publish back, yet the form still closes
             // below, so callers must check Success instead of relying on the dialog closing.
-            if (Publish(SessionId, ClassId, GroupId, ExamId, mer, () => bgWorker.CancellationPending))
+            if (Publish(SessionId, ClassId, GroupId, ExamId, meritResults, () => bgWorker.CancellationPending))
             {
                 bgWorker.ReportProgress(100);
                 Success = true;
@@ -282,8 +282,7 @@ namespace School.Add_ons
         {
             // highestMarks and totalMarks are not passed on. Merit is computed by
             // Result.ProcessForMerit with 0 as its second argument.
-            var model = Result.ProcessForMerit(results, 0);
-            return model;
+            return Result.ProcessForMerit(results, 0);
         }
 
         private static List<MarksResultViewModel> GetMarks(int sessionId, int studId, int examId)
