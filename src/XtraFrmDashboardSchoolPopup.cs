@@ -31,15 +31,15 @@ namespace School
 
 		private void repoItemButtonDetails_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 		{
-			var studList = grdViewStudent.GetFocusedRow() as ViewModels.StudentViewModel;
+			var student = grdViewStudent.GetFocusedRow() as ViewModels.StudentViewModel;
 
 			// Null when no row is focused or the row is not a StudentViewModel, and then no
 			// details open.
-			if (studList == null) return;
+			if (student == null) return;
 
 			// The full record is fetched again for the current session rather than taken from the
 			// grid row.
-			var studDetails = DbContext.Student.GetSingleStudent(Settings.SessionId, studList.StudId);
+			var studDetails = DbContext.Student.GetSingleStudent(Settings.SessionId, student.StudId);
 
 			Views.Edu.XtraFrmStudentDetails openStudentDetails	= new Views.Edu.XtraFrmStudentDetails();
 
