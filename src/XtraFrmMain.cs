@@ -136,9 +136,9 @@ namespace School
             // Restart or Windows shutdown go straight through.
             if (e.CloseReason == CloseReason.UserClosing)
             {
-                bool logout = XtraMessageBoxEx.Show(@"Are you sure you want to exit?", "SIMS",
+                bool exit = XtraMessageBoxEx.Show(@"Are you sure you want to exit?", "SIMS",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-                if (!logout) e.Cancel = true;
+                if (!exit) e.Cancel = true;
             }
         }
         private static void OnFormClosed(object sender, FormClosedEventArgs e)
