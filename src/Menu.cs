@@ -90,8 +90,8 @@ namespace School
             accordion.Elements.Clear();
             foreach (MenuGroup group in groups)
             {
-                var modules = GroupItem(group.GroupName, group.ImageName, group.MenuForms);
-                accordion.Elements.Add(modules);
+                var module = GroupItem(group.GroupName, group.ImageName, group.MenuForms);
+                accordion.Elements.Add(module);
             }
         }
         private AccordionControlElement GroupItem(string moduleName, string imageName, IEnumerable<MenuForm> forms)
