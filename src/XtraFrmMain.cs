@@ -136,7 +136,7 @@ namespace School
             // Restart or Windows shutdown go straight through.
             if (e.CloseReason == CloseReason.UserClosing)
             {
-                bool exit = XtraMessageBoxEx.Show(@"Are you sure you want to exit?", "SIMS",
+                bool exit = XtraMessageBox.Show(@"Are you sure you want to exit?", "SIMS",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                 if (!exit) e.Cancel = true;
             }

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace School.Utilities
 {
@@ -6,28 +7,28 @@ namespace School.Utilities
     {
         public static void Info(string message)
         {
-            XtraMessageBoxEx.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            XtraMessageBox.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         public static void Error(string message)
         {
-            XtraMessageBoxEx.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            XtraMessageBox.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static void Error()
         {
-            XtraMessageBoxEx.Show("Oops! Something is not right.", "SIMS", MessageBoxButtons.OK,
+            XtraMessageBox.Show("Oops! Something is not right.", "SIMS", MessageBoxButtons.OK,
                 MessageBoxIcon.Error);
         }
 
         public static void Warning(string message)
         {
-            XtraMessageBoxEx.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            XtraMessageBox.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public static void Exclamation(string message)
         {
-            XtraMessageBoxEx.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            XtraMessageBox.Show(message, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
     }
 }

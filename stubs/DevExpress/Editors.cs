@@ -623,6 +623,14 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+    }
+
     public static class XtraInputBox
     {
         /// <summary>Asks for one line of text; Cancel gives an empty string.</summary>

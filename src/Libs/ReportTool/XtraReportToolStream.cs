@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace School.Libs.ReportTool
 {
@@ -31,7 +32,7 @@ namespace School.Libs.ReportTool
         }
         private static void OnDebugHandler(object sender, DebugEventArgs e)
         {
-            XtraMessageBoxEx.Show(e.Message, "Report", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            XtraMessageBox.Show(e.Message, "Report", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
     }

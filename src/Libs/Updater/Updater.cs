@@ -67,7 +67,7 @@ namespace School.Libs.Updater
                     if (this.UpdateCancelled != null)
                         this.UpdateCancelled(null, EventArgs.Empty);
 
-                    XtraMessageBoxEx.Show("You already have the latest version of SIMS installed", "SIMS",
+                    XtraMessageBox.Show("You already have the latest version of SIMS installed", "SIMS",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                 }
@@ -77,7 +77,7 @@ namespace School.Libs.Updater
                 if (this.UpdateCancelled != null)
                     this.UpdateCancelled(null, EventArgs.Empty);
 
-                XtraMessageBoxEx.Show("No new updates available!", "SIMS",
+                XtraMessageBox.Show("No new updates available!", "SIMS",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
@@ -97,7 +97,7 @@ namespace School.Libs.Updater
                 if (this.UpdateCancelled != null)
                     this.UpdateCancelled(null, EventArgs.Empty);
 
-                XtraMessageBoxEx.Show(
+                XtraMessageBox.Show(
                     "The update download was cancelled." + Environment.NewLine + "This program has not been modified.",
                     "Update Cancelled", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -111,7 +111,7 @@ namespace School.Libs.Updater
                     if (this.UpdateCancelled != null)
                         this.UpdateCancelled(null, EventArgs.Empty);
 
-                    XtraMessageBoxEx.Show(
+                    XtraMessageBox.Show(
                         "The update download was cancelled." + Environment.NewLine + "This program has not been modified.",
                         "Update Cancelled", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -125,7 +125,7 @@ namespace School.Libs.Updater
                         if (this.UpdateCancelled != null)
                             this.UpdateCancelled(null, EventArgs.Empty);
 
-                        XtraMessageBoxEx.Show(
+                        XtraMessageBox.Show(
                             "The update download was cancelled." + Environment.NewLine + "This program has not been modified.",
                             "Update Cancelled", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -143,7 +143,7 @@ namespace School.Libs.Updater
                                 if (this.UpdateCancelled != null)
                                     this.UpdateCancelled(null, EventArgs.Empty);
 
-                                XtraMessageBoxEx.Show(
+                                XtraMessageBox.Show(
                                     "Updates could not be applied." + Environment.NewLine + "SQL update error!",
                                     "Update Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -164,7 +164,7 @@ namespace School.Libs.Updater
                             if (this.UpdateCancelled != null)
                                 this.UpdateCancelled(null, EventArgs.Empty);
 
-                            XtraMessageBoxEx.Show(
+                            XtraMessageBox.Show(
                                 "There was a problem downloading the update." + Environment.NewLine +
                                 "Please try again later.", "Update Failed", MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);

@@ -149,11 +149,11 @@ namespace School.Views.Hrm
                 string msg = (txtPeriodName.Tag == null ? "Saved" : "Updated") + " successfully";
                 ClearForm();
                 LoadSalaryPeriod();
-                XtraMessageBoxEx.Show(msg, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                XtraMessageBox.Show(msg, "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                XtraMessageBoxEx.Show("Oops! something is not right", "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                XtraMessageBox.Show("Oops! something is not right", "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -173,7 +173,7 @@ namespace School.Views.Hrm
         {
             if (txtPeriodName.Text.Trim().Length == 0)
             {
-                XtraMessageBoxEx.Show("Enter salary period name", "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                XtraMessageBox.Show("Enter salary period name", "SIMS", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             return true;
