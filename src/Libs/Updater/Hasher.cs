@@ -11,20 +11,20 @@ namespace School.Libs.Updater
         {
             string hashValue = string.Empty;
 
-            switch (algo)
+            using (var stream = new FileStream(filePath, FileMode.Open))
             {
-                case HashType.MD5:
-                    using (var stream = new FileStream(filePath, FileMode.Open))
+                switch (algo)
+                {
+                    case HashType.MD5:
                         hashValue = MakeHashString(MD5.Create().ComputeHash(stream));
-                    break;
-                case HashType.SHA1:
-                    using (var stream = new FileStream(filePath, FileMode.Open))
+                        break;
+                    case HashType.SHA1:
                         hashValue = MakeHashString(SHA1.Create().ComputeHash(stream));
-                    break;
-                case HashType.SHA512:
-                    using (var stream = new FileStream(filePath, FileMode.Open))
+                        break;
+                    case HashType.SHA512:
                         hashValue = MakeHashString(SHA512.Create().ComputeHash(stream));
-                    break;
+                        break;
+                }
             }
 
             return hashValue;
